@@ -1,0 +1,16 @@
+using System;
+
+namespace Silver.Models.Actions
+{
+    /// <summary>
+    /// Marker attributes with no members, so only their presence carries meaning.
+    /// </summary>
+    public class IsIncomingVariableAttribute : Attribute
+    {
+        
+    }
+    public class HasIncomingVariableAttribute : Attribute
+    {
+        
+    }
+}

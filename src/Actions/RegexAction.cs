@@ -1,0 +1,51 @@
+using Newtonsoft.Json;
+using Silver.Models;
+using System;
+using System.Collections.Generic;
+
+namespace Silver.Models.Actions {
+    public class RegexAction : BaseAction {
+        /// <summary>
+        /// The label is kept out of saved JSON, so a loaded action always shows this initializer
+        /// value.
+        /// </summary>
+        [JsonIgnore()]
+        public override string DisplayName { get; set; } = "RegexAction";
+
+        public string RegexValue { get; set; }
+        /// <summary>
+        /// Returns a new list on every call. Each SourceAction copies Name at call time, and a null
+        /// Name yields just "RegexAction:".
+        /// </summary>
+        public override System.Collections.Generic.List<ActionVariableMeta> GetLocalVariables() {
+            var l = new System.Collections.Generic.List<ActionVariableMeta>();
+            l.Add(new ActionVariableMeta(this) {
+                    Name = "Name",
+                    SourceAction = ("RegexAction:" + Name),
+                    Variable = "Name",
+                    Type = "String",
+                });
+            l.Add(new ActionVariableMeta(this) {
+                    Name = "Description",
+                    SourceAction = ("RegexAction:" + Name),
+                    Variable = "Description",
+                    Type = "String",
+                });
+            l.Add(new ActionVariableMeta(this) {
+                    Name = "LookupName",
+                    SourceAction = ("RegexAction:" + Name),
+                    Variable = "LookupName",
+                    Type = "String",
+                });
+            // This entry's Name differs from its Variable, so the label later steps see is
+            // "RegexResult" while the value is read through "Result".
+            l.Add(new ActionVariableMeta(this) {
+                    Name = "RegexResult",
+                    SourceAction = ("RegexAction:" + Name),
+                    Variable = "Result",
+                    Type = "String",
+                });
+            return l;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using Silver.Core.Database.SQLDatabase;
+using Silver.Models.EditModel;
+using Silver.Models.Extensions;
+using System.Collections.ObjectModel;
+
+namespace Silver.Models.Actions
+{
+    public class SilverActions : BaseEditModel
+    {
+        private ObservableCollection<IAction> actions;
+
+        public SilverActions() { actions = new ObservableCollection<IAction>(); }
+
+        public ObservableCollection<IAction> Actions
+        {
+            get { return actions; }
+            set
+            {
+                // Only additions are handled. Removing or replacing items adds no new handler.
+                value.CollectionChanged += (x, y) =>
+                {
+                    if (y.NewItems?.Count > 0)
+                    {
+                        // Every added item is cast to BaseEditModel, so an IAction that does not
+                        // derive from it throws InvalidCastException here.
+                        foreach (BaseEditModel item in y.NewItems)
+                        {
+                            item.OnPropertyChanged += (s, e) =>
+                            {
+                                PropertyChange();
+                            };
+                        }
+                    }
+                };
+                actions = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Silver.Models.Dashboard
+{
+    /// <summary>
+    /// How sub-controllers are arranged within a grid panel.
+    /// </summary>
+    public enum GridSubControllerViewType
+    {
+        SimpleStack,
+        ExtendedStack,
+        Accordion,
+        Tabs
+    }
+}

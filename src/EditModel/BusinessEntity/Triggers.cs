@@ -1,0 +1,43 @@
+using System.Collections.ObjectModel;
+using System.Xml.Serialization;
+
+namespace Silver.Models.EditModel.BusinessEntity
+{
+    /// <summary>
+    /// Trigger list of a business entity. The list starts null until set.
+    /// </summary>
+    [XmlRoot(ElementName = "Triggers")]
+    public class Triggers : BaseEditModel
+    {
+        private ObservableCollection<Trigger> trigger;
+
+        [XmlElement(ElementName = "Trigger")]
+        public ObservableCollection<Trigger> Trigger
+        {
+            get
+            {
+                return this.trigger;
+            }
+            set
+            {
+                // Only triggers added after the collection is assigned are hooked to raise a
+                // change of Triggers; items already in it are not.
+                value.CollectionChanged += (x, y) =>
+                {
+                    if (y.NewItems != null && y.NewItems.Count > 0)
+                    {
+                        foreach (var obj in y.NewItems)
+                        {
+                            ((BaseEditModel)obj).OnPropertyChanged += (c, @do) =>
+                            {
+                                this.PropertyChange();
+                            };
+                        }
+                    }
+
+                };
+                trigger = value;
+            }
+        }
+    }
+}

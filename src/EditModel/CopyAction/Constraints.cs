@@ -1,0 +1,36 @@
+using System.Collections.ObjectModel;
+using System.Xml.Serialization;
+
+namespace Silver.Models.EditModel.CopyAction
+{
+    [XmlRoot(ElementName = "Constraints")]
+    public class Constraints: BaseEditModel
+    {
+		private ObservableCollection<Constraint> constraint = new ObservableCollection<Constraint>();
+		[XmlElement(ElementName = "Constraint")]
+		public ObservableCollection<Constraint> Constraint
+		{
+			get { return constraint; }
+			set
+			{
+				// Only items added after this setter runs get a change handler; items already in
+				// the assigned collection are not hooked here.
+				value.CollectionChanged += (x,y) =>
+				{
+					if (y.NewItems?.Count > 0)
+					{
+						// Each added item bubbles its own edits up as a change on this list.
+						foreach (BaseEditModel model in y.NewItems)
+						{
+							model.OnPropertyChanged += (s,e) =>
+							{
+								PropertyChange();
+							};
+						}
+					}
+				};
+				constraint = value;
+			}
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System.Collections.ObjectModel;
+using System.Xml.Serialization;
+
+namespace Silver.Models.EditModel.Lookup
+{
+    /// <summary>
+    /// Filter fields of a lookup query, with changes in any added field raised as a change of the
+    /// Where.
+    /// </summary>
+    [XmlRoot(ElementName = "Where")]
+    public class Where : BaseEditModel
+    {
+        private ObservableCollection<Append> append = new ObservableCollection<Append>();
+
+        [XmlElement(ElementName = "Append")]
+        public ObservableCollection<Append> Append
+        {
+            get
+            {
+                return append;
+            }
+            set
+            {
+                // Only collections passed to this setter are watched, and only items added later
+                // are hooked; the default collection and items already present raise nothing.
+                value.CollectionChanged += (x, y) =>
+                {
+                    if (y.NewItems != null && y.NewItems.Count > 0)
+                    {
+                        foreach (var obj in y.NewItems)
+                        {
+                            ((BaseEditModel)obj).OnPropertyChanged += (c, @do) =>
+                            {
+                                this.PropertyChange();
+                            };
+                        }
+                    }
+
+                };
+                append = value;
+            }
+        }
+    }
+}

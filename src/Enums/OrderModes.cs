@@ -1,0 +1,14 @@
+namespace Silver.Models.Enums
+{
+    /// <summary>
+    /// None leaves the order unchanged.
+    /// </summary>
+    public enum OrderModes
+    {
+        None,
+
+        Ascending,
+
+        Descending
+    }
+}

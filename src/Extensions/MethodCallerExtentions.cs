@@ -1,0 +1,56 @@
+using Newtonsoft.Json;
+using Silver.Models.Actions;
+using System.Xml;
+using System.Xml.Serialization;
+
+namespace Silver.Models.Extensions
+{
+    public static class MethodCallerExtentions
+    {
+        public static MethodCallerAction TryGetMethodAction(this XmlNode node, string nodeName)
+        {
+            var mn = node.SelectSingleNode(nodeName);
+            if (mn != null)
+            {
+                // The override makes the serializer accept an element named nodeName as the root,
+                // with no namespace, instead of the name MethodCallerAction would otherwise
+                // expect.
+                var xOver = new XmlAttributeOverrides();
+                var root = new XmlAttributes
+                {
+                    XmlRoot = new XmlRootAttribute(nodeName) { Namespace = "" },
+                };
+                xOver.Add(typeof(MethodCallerAction), root);
+                var method = new XmlSerializer(typeof(MethodCallerAction), xOver);
+                return (MethodCallerAction)method.Deserialize(new XmlNodeReader(mn));
+            }
+            // Returns null when no node matches nodeName.
+            return null;
+        }
+
+        public static T TryParse<T>(this XmlNode node, string nodeName = null)
+        {
+            // With no nodeName, the given node itself is read, and the type's own root name
+            // applies.
+            var mn = nodeName != null ? node.SelectSingleNode(nodeName) : node;
+            if (mn != null)
+            {
+                var xOver = new XmlAttributeOverrides();
+                if (nodeName != null)
+                {
+                    var root = new XmlAttributes
+                    {
+                        XmlRoot = new XmlRootAttribute(nodeName) { Namespace = "" },
+                    };
+                    xOver.Add(typeof(T), root);
+                }
+                var method = new XmlSerializer(typeof(T), xOver);
+                return (T)method.Deserialize(new XmlNodeReader(mn));
+            }
+            // A missing node gives default(T): null for reference types, zero or empty for value
+            // types.
+            return default(T);
+        }
+
+    }
+}

@@ -1,0 +1,48 @@
+using System.Collections.ObjectModel;
+using System.Xml.Serialization;
+using Silver.Models.EditModel;
+
+namespace Silver.Models.Navigation;
+
+
+
+[XmlRoot(ElementName = "NavigationParameters")]
+public class SilverParameters: BaseEditModel
+{
+    /// <summary>
+    /// Assigning through the setter wires the change handler from the start.
+    /// </summary>
+    public SilverParameters()
+    {
+        Parameters = new ObservableCollection<SilverParameter>();
+    }
+    
+    private ObservableCollection<SilverParameter>? parameters;
+
+    [XmlElement(ElementName = "Parameter")]
+    public ObservableCollection<SilverParameter>? Parameters
+    {
+        get
+        {
+            return parameters;
+        }
+        set
+        {
+            // Handlers are attached only to items added after this collection is assigned, so
+            // items already inside it never report their edits; a null value throws here.
+            value!.CollectionChanged += (x, y) =>
+            {
+                if(y.NewItems!=null&&y.NewItems.Count>0)
+                {
+                    foreach(var i in y.NewItems)
+                    {
+                        ((BaseEditModel)i).OnPropertyChanged += (@as, ff) => PropertyChange();
+                    }
+                }
+                // Any add, remove, move or reset is reported as a change of the whole list.
+                PropertyChange();
+            };
+            parameters = value;
+        }
+    }
+}

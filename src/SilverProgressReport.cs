@@ -1,0 +1,31 @@
+namespace Silver.Models;
+
+public class SilverProgressReport
+{
+    public event Action<int, int> OnProgressChange;
+
+    public int Total { get; set; }
+    public int Progress { get; set; }
+
+    /// <summary>
+    /// Truncates toward zero, e.g. 2 of 3 gives 66; Total of 0 throws DivideByZeroException.
+    /// </summary>
+    public int ProgressPrecentage
+    {
+        get
+        {
+            var value = (int)(((decimal)Progress / (decimal)Total) * 100);
+            return value;
+        }
+    }
+
+    /// <summary>
+    /// Adds to the running count rather than setting it, so pass increments, not absolute
+    /// positions.
+    /// </summary>
+    public void Report(int progress)
+    {
+        Progress += progress;
+        OnProgressChange?.Invoke(Progress, Total);
+    }
+}

@@ -1,0 +1,49 @@
+using Silver.Core;
+using Silver.Models.Constants.Enums;
+using Silver.Models.EditModel;
+using Silver.Models.Extensions;
+using System.Collections.ObjectModel;
+
+namespace Silver.Models.Template
+{
+    /// <summary>
+    /// Raises PropertyChange whenever a card added to BusinessEntityCards reports a change of its
+    /// own.
+    /// </summary>
+    public class SilverCards : BaseEditModel
+    {
+        private ObservableCollection<BeCard> businessEntityCards;
+
+        public SilverCards()
+        {
+            BusinessEntityCards = new ObservableCollection<BeCard>() { };
+        }
+
+        public ObservableCollection<BeCard> BusinessEntityCards
+        {
+            get { return businessEntityCards; }
+            set
+            {
+                // Only items added after this collection is assigned get a handler, so items
+                // already in the collection are not watched. Assigning the same collection twice
+                // adds a second handler.
+                value.CollectionChanged += (x, y) =>
+                {
+                    if (y.NewItems?.Count > 0)
+                    {
+                        foreach (BaseEditModel item in y.NewItems)
+                        {
+                            item.OnPropertyChanged += (s, e) =>
+                            {
+                                PropertyChange();
+                            };
+                        }
+                    }
+                };
+                businessEntityCards = value;
+            }
+        }
+
+    }
+
+}
