@@ -55,12 +55,6 @@ public enum LoadingFileTypes
     Directory
 }
 
-public enum TargetType
-{
-    Identifier,
-    Condition
-}
-
 /// <summary>
 /// What a loop iterates over.
 /// </summary>
@@ -146,12 +140,6 @@ public enum SetListVariableTypes
 {
     Text,
     Number
-}
-
-public enum GetEntityType
-{
-    BusinessEntity,
-    Lookup
 }
 
 public enum SetTextVariableOperationsTypes

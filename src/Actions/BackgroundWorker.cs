@@ -34,6 +34,9 @@ namespace Silver.Models.Actions
 
         public bool Published { get; set; }
         public bool CancelOnError { get; set; }
+        public string AiSummary { get; set; }
+        public string GroupName { get; set; }
+        public ActionDebugConfiguration DebugConfiguration { get; set; }
 
         #region Methods
         public override List<ActionVariableMeta> GetLocalVariables()
@@ -42,14 +45,14 @@ namespace Silver.Models.Actions
 
             // Every variable's source is "EventAction:" plus this action's Name, so renaming the
             // action changes how its variables are referenced.
-            variables.Add(new ActionVariableMeta() { Name = "Name", SourceAction = "EventAction:" + this.Name, Variable = "Name", Type = "String" });
-            variables.Add(new ActionVariableMeta() { Name = "Description", SourceAction = "EventAction:" + this.Name, Variable = "Description", Type = "String" });
-            variables.Add(new ActionVariableMeta() { Name = "BackgroundWorkerType", SourceAction = "EventAction:" + this.Name, Variable = "BackgroundWorkerType", Type = "String" });
-            variables.Add(new ActionVariableMeta() { Name = "NumberOfTries", SourceAction = "EventAction:" + this.Name, Variable = "NumberOfTries", Type = "int" });
+            variables.Add(new ActionVariableMeta() { Name = "Name", SourceAction = "EventAction:" + this.Name, Variable = "Name", Type = ActionVariableTypes.Text });
+            variables.Add(new ActionVariableMeta() { Name = "Description", SourceAction = "EventAction:" + this.Name, Variable = "Description", Type = ActionVariableTypes.Text });
+            variables.Add(new ActionVariableMeta() { Name = "BackgroundWorkerType", SourceAction = "EventAction:" + this.Name, Variable = "BackgroundWorkerType", Type = ActionVariableTypes.Text });
+            variables.Add(new ActionVariableMeta() { Name = "NumberOfTries", SourceAction = "EventAction:" + this.Name, Variable = "NumberOfTries", Type = ActionVariableTypes.Number });
             // The exposed name is "StartAT" while the variable is "StartAt". Later steps must use
             // the name exactly as spelled here.
-            variables.Add(new ActionVariableMeta() { Name = "StartAT", SourceAction = "EventAction:" + this.Name, Variable = "StartAt", Type = "datetime" });
-            variables.Add(new ActionVariableMeta() { Name = "EndAt", SourceAction = "EventAction:" + this.Name, Variable = "EndAt", Type = "datetime" });
+            variables.Add(new ActionVariableMeta() { Name = "StartAT", SourceAction = "EventAction:" + this.Name, Variable = "StartAt", Type = ActionVariableTypes.DateTime });
+            variables.Add(new ActionVariableMeta() { Name = "EndAt", SourceAction = "EventAction:" + this.Name, Variable = "EndAt", Type = ActionVariableTypes.DateTime });
 
             return variables;
         }

@@ -535,7 +535,7 @@ namespace Silver.Models.Actions
             }
             if (this is IActionResultFound)
             {
-                retVal.Add(new ActionVariableMeta(this, nameof(IActionResultFound.ResultFound), nameof(IActionResultFound.ResultFound), "ResultFound", ActionVariableTypes.Boolean));
+                retVal.Add(new ActionVariableMeta(this, nameof(IActionResultFound.ResultFoundStatus), nameof(IActionResultFound.ResultFoundStatus), "ResultFound", ActionVariableTypes.Boolean));
             }
             if (LocalVariablesMeta != null && LocalVariablesMeta.Count > 0)
             {

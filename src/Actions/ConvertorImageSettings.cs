@@ -1,4 +1,3 @@
-using Silver.Models.Decorators;
 using Silver.Models.Enums;
 using Silver.Models.Template;
 

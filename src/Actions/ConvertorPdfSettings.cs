@@ -1,5 +1,4 @@
 using Silver.Models.EditModel;
-using Silver.Models.Decorators;
 using Silver.Models.SilverModels;
 using Silver.Models.Template;
 

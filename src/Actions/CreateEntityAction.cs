@@ -1,5 +1,4 @@
 using Silver.Core;
-using Silver.Models.DataSource;
 using Silver.Models.EditModel;
 using Silver.Models.SilverModels;
 using System.Collections.Generic;

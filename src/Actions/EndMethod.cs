@@ -1,4 +1,3 @@
-using Silver.Core.Bases.Actions;
 
 namespace Silver.Models.Actions
 {

@@ -40,12 +40,12 @@ public class EventAction : BaseAction, IStartingAction, IActionOrConstraints
         var result = base.GetLocalVariables();
 
         result.Add(new ActionVariableMeta(this, "EventType", "EventType", "EventType", ActionVariableTypes.Text));
-        // The reference and SourceAction are built from TargetController; when it is null they end
+        // The name and SourceAction are built from TargetController; when it is null they end
         // in an empty name rather than failing.
         result.Add(new ActionVariableMeta(
                action: this,
-               reference: "BusinessEntity:" + TargetController,
-               name: "BusinessEntityVariable",
+               name: "BusinessEntity:" + TargetController,
+               variable: "BusinessEntityVariable",
                localName: "LocalBusinessEntity",
                type: ActionVariableTypes.BusinessEntity)
         {
@@ -75,10 +75,13 @@ public class EventAction : BaseAction, IStartingAction, IActionOrConstraints
         // without one.
         switch (EventType)
         {
-            case EventActionType.ShouldLoadEntity:
-            case EventActionType.ShouldLoadEntityList:
-            case EventActionType.ShouldSaveEntity:
-            case EventActionType.ShouldDeleteEntity:
+            case EventActionType.OnGetEntity:
+            case EventActionType.OnSubControllerLoad:
+            case EventActionType.OnCreateEntity:
+            case EventActionType.OnUpdateEntity:
+            case EventActionType.OnSubControllerUpdate:
+            case EventActionType.OnDeleteEntity:
+            case EventActionType.OnSubControllerDelete:
                 if (string.IsNullOrEmpty(TargetController))
                 {
                     result.Errors.Add(new Error("Target is not selected!", ActionId));

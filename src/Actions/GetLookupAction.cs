@@ -2,8 +2,6 @@ using Silver.Core;
 using Silver.Models.EditModel;
 using Silver.Models.EditModel.CopyAction;
 using Silver.Models.SilverModels;
-using Silver.Security;
-using Silver.Validation.Model;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json.Serialization;

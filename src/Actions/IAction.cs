@@ -10,7 +10,7 @@ namespace Silver.Models.Actions;
 /// An action in a workflow tree, holding its variable metadata, runtime variables, breakpoints and
 /// logs.
 /// </summary>
-public interface IAction : IBaseEditModel
+public interface IAction : IBaseEditModel, INodeGraph
 {
     public string DisplayName { get; set; }
 

@@ -13,4 +13,11 @@ namespace Silver.Models.Actions
     {
         
     }
+
+    /// <summary>
+    /// Marks the settings class of one input type; InputType decides which one applies.
+    /// </summary>
+    public interface IInputSettings
+    {
+    }
 }

@@ -4,8 +4,6 @@ namespace Silver.Models.Actions;
 using Newtonsoft.Json;
 
 using Silver.Core;
-using Silver.Core.Attributes;
-using Silver.Core.Modifier;
 
 /// <summary>
 /// Contract for steps that run before the main action.

@@ -1,10 +1,8 @@
 using Silver.Core;
-using Silver.Core.Enums;
 using Silver.Models.Actions.Graph;
 using Silver.Models.EditModel;
 using Silver.Models.EditModel.CopyAction;
 using Silver.Models.SilverModels;
-using Silver.Security;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

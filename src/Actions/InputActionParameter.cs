@@ -1,5 +1,4 @@
 using Silver.Core;
-using Silver.Models.Actions.Display;
 using Silver.Models.SilverModels;
 using System;
 using System.Collections.Generic;

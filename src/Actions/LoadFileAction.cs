@@ -1,6 +1,4 @@
 using Silver.Core;
-using Silver.Core.VariablesManager;
-using Silver.Models.Actions.Display;
 using Silver.Models.EditModel;
 using Silver.Models.SilverModels;
 using System.Collections.Generic;

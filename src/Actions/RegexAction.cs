@@ -23,19 +23,19 @@ namespace Silver.Models.Actions {
                     Name = "Name",
                     SourceAction = ("RegexAction:" + Name),
                     Variable = "Name",
-                    Type = "String",
+                    Type = ActionVariableTypes.Text,
                 });
             l.Add(new ActionVariableMeta(this) {
                     Name = "Description",
                     SourceAction = ("RegexAction:" + Name),
                     Variable = "Description",
-                    Type = "String",
+                    Type = ActionVariableTypes.Text,
                 });
             l.Add(new ActionVariableMeta(this) {
                     Name = "LookupName",
                     SourceAction = ("RegexAction:" + Name),
                     Variable = "LookupName",
-                    Type = "String",
+                    Type = ActionVariableTypes.Text,
                 });
             // This entry's Name differs from its Variable, so the label later steps see is
             // "RegexResult" while the value is read through "Result".
@@ -43,7 +43,7 @@ namespace Silver.Models.Actions {
                     Name = "RegexResult",
                     SourceAction = ("RegexAction:" + Name),
                     Variable = "Result",
-                    Type = "String",
+                    Type = ActionVariableTypes.Text,
                 });
             return l;
         }

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Silver.Constants;
 using Silver.Core;
-using Silver.Models.Constants;
 using Silver.Models.SilverModels;
 using System.Collections.Generic;
 
@@ -12,6 +11,9 @@ namespace Silver.Models.Actions
     /// </summary>
     public class SetVariableItem : ISetVariableItem
     {
+        public string SetVariableID { get; set; }
+        public bool IsUpdate { get; set; }
+        public string TargetVariable { get; set; }
         public SilverParameter Input { get; set; }
         public List<ISetItemOperator> Operators { get; set; }
     }

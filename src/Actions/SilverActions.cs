@@ -1,4 +1,3 @@
-using Silver.Core.Database.SQLDatabase;
 using Silver.Models.EditModel;
 using Silver.Models.Extensions;
 using System.Collections.ObjectModel;

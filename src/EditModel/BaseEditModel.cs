@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Xml.Serialization;
@@ -56,7 +57,13 @@ public class BaseEditModel : IBaseEditModel
     {
         IsChanged = true;
         ChangeTracker?.MarkChanged();
+        OnPropertyChanged?.Invoke(this, new PropertyChangedEventArgs(string.Empty));
     }
+
+    /// <summary>
+    /// Raised on every change the model marks, without the property name.
+    /// </summary>
+    public event PropertyChangedEventHandler OnPropertyChanged;
 
     protected void PropertyChange()
     {

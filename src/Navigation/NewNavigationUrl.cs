@@ -1,3 +1,5 @@
+using Silver.Models.EditModel;
+
 namespace Silver.Models.Navigation;
 
 /// <summary>

@@ -50,4 +50,12 @@ public class SilverParameter: BaseEditModel
             PropertyChange();
         }
     }
+
+    /// <summary>
+    /// True when Name or Value is set; NewNavigationUrl writes a parameter only then.
+    /// </summary>
+    public bool ShouldSerialize()
+    {
+        return !string.IsNullOrEmpty(name) || !string.IsNullOrEmpty(_value);
+    }
 }

@@ -5,7 +5,6 @@ using Silver.Models.EditModel.Solution;
 using Silver.Models.EditModel.SilverBusinessEntity;
 using Silver.Models.Dashboard.Grid;
 using Silver.Models.EditModel.BusinessEnitytList;
-using Silver.Models.EditModel.PrimaryKeyTypes;
 using Silver.Models.SilverMenus;
 
 namespace Silver.Models.Packages

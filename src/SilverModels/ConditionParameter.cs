@@ -1,5 +1,3 @@
-using Silver.Constants.ENUM;
-using static Silver.Constants.ENUM.CommonEnum;
 using System.ComponentModel.DataAnnotations;
 
 namespace Silver.Models.SilverModels

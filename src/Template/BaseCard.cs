@@ -1,5 +1,4 @@
 using Silver.Models.EditModel;
-using Silver.Models.ViewModels.ComponentModels;
 using Newtonsoft.Json;
 
 namespace Silver.Models.Template;

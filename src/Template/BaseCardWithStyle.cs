@@ -1,4 +1,3 @@
-using Silver.Models.ViewModels.ComponentModels;
 
 namespace Silver.Models.Template;
 

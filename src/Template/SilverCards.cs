@@ -1,5 +1,4 @@
 using Silver.Core;
-using Silver.Models.Constants.Enums;
 using Silver.Models.EditModel;
 using Silver.Models.Extensions;
 using System.Collections.ObjectModel;

@@ -2,6 +2,7 @@ using System;
 using Silver.Models.EditModel;
 using Silver.Models.Enums;
 using Silver.Models.Navigation;
+using Silver.Models.Template;
 using System.Collections.Generic;
 
 namespace Silver.Models.Dashboard.Grid
@@ -11,6 +12,8 @@ namespace Silver.Models.Dashboard.Grid
     /// </summary>
     public class GridBusinessEntityLayoutItem : BaseEditModel, IGridBaseLayoutItem
     {
+        public string Title { get; set; } = "";
+        public UiStyleBase Style { get; set; } = new UiStyleBase();
         public int ColumnStart { get; set; }
         public int ColumnEnd { get; set; }
         public int RowStart { get; set; }

@@ -1,4 +1,3 @@
-using Silver.Models.Grid;
 using Silver.Models.Template;
 using System;
 using System.Linq;

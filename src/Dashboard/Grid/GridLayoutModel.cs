@@ -1,7 +1,6 @@
 using Silver.Models.Actions;
 using Silver.Models.EditModel;
 using Silver.Models.Enums;
-using Silver.Models.Grid;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

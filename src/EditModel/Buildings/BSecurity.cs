@@ -1,4 +1,3 @@
-using Silver.Core.Bases.Models;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 

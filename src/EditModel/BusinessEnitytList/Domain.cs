@@ -26,7 +26,7 @@ namespace Silver.Models.EditModel.BusinessEnitytList
             }
             set
             {
-                this.SetAndSubscribe(ref this.oleDB, value);
+                this.SetValue(ref this.oleDB, value);
             }
         }
 

@@ -13,12 +13,12 @@ namespace Silver.Models.EditModel.BusinessEnitytList
             // All three clauses start non-null, and BusinessEntityListDomain.OleDBSpecified
             // depends on Where and OrderBy being set.
             this.Select = new Select();
-            this.Where = new Where();
-            this.OrderBy = new OrderBy();
+            this.Where = new EditModel.Where();
+            this.OrderBy = new EditModel.OrderBy();
         }
 
-        private Where where;
-        private OrderBy orderBy;
+        private EditModel.Where where;
+        private EditModel.OrderBy orderBy;
         private Select select;
 
 
@@ -33,7 +33,7 @@ namespace Silver.Models.EditModel.BusinessEnitytList
         }
 
         [XmlElement(ElementName = "Where")]
-        public Where Where
+        public EditModel.Where Where
         {
             get => where;
             set
@@ -43,7 +43,7 @@ namespace Silver.Models.EditModel.BusinessEnitytList
         }
 
         [XmlElement(ElementName = "OrderBy")]
-        public OrderBy OrderBy
+        public EditModel.OrderBy OrderBy
         {
             get => orderBy;
             set

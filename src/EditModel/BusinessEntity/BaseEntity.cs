@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Silver.Core.EventModel;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel.DataAnnotations;

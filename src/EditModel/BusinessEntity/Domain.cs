@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using Silver.Core.EventModel;
-using Silver.Core.Extensions;
 using System.Xml.Serialization;
 
 namespace Silver.Models.EditModel.BusinessEntity

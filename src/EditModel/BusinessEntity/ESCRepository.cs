@@ -1,4 +1,3 @@
-using Silver.Core.EventModel;
 using System.Xml.Serialization;
 
 namespace Silver.Models.EditModel.BusinessEntity

@@ -1,4 +1,3 @@
-using Silver.Core.Bases.Models;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
 

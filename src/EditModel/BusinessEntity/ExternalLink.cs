@@ -1,5 +1,3 @@
-using Silver.Core.EventModel;
-using Silver.Core.Extensions;
 using System.Xml.Serialization;
 
 namespace Silver.Models.EditModel.BusinessEntity

@@ -1,4 +1,3 @@
-using Silver.Core.EventModel;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Xml.Serialization;

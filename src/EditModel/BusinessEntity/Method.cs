@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using Silver.Core.EventModel;
-using Silver.Core.Extensions;
 using Silver.Models.Enums;
 using System.Xml.Serialization;
 

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Silver.Core.Helpers.Converter;
 using Silver.Models.Enums;
 using System.Xml.Serialization;
 

@@ -1,4 +1,3 @@
-using Silver.Core.Bases.Models;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 

@@ -1,5 +1,3 @@
-using Silver.Core.EventModel;
-using Silver.Core.Extensions;
 using System;
 using System.Xml.Serialization;
 

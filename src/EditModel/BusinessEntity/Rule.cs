@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
-using Models.EditModel.BusinessEntity;
 
 namespace Silver.Models.EditModel.BusinessEntity
 {

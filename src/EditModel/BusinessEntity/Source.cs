@@ -1,6 +1,4 @@
 using Newtonsoft.Json;
-using Silver.Core.EventModel;
-using Silver.Core.Helpers.Converter;
 using Silver.Models.Actions;
 using Silver.Models.Enums;
 using System.Xml.Serialization;

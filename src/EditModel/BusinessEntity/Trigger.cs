@@ -1,4 +1,3 @@
-using Silver.Core.Bases.Models;
 using System.Xml.Serialization;
 
 namespace Silver.Models.EditModel.BusinessEntity

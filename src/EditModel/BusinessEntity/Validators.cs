@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Silver.Core.EventModel;
 using Silver.Models.Actions;
 using System.Xml.Serialization;
 

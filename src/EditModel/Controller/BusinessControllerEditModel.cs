@@ -2,8 +2,6 @@ using Silver.Models.Actions;
 using Silver.Models.EditModel.BusinessEnitytList;
 using Silver.Models.EditModel.CopyAction;
 using Silver.Models.EditModel.SilverBusinessEntity;
-using Silver.Models.EditModel.ValueMapping;
-using Silver.Models.SilverModels.CRUD;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

@@ -1,7 +1,5 @@
 using System.Text.Json.Serialization;
 using System.Xml.Serialization;
-using Silver.Models.Controller;
-using Silver.Models.Models.Controller;
 
 namespace Silver.Models.EditModel.Controller
 {

@@ -1,5 +1,4 @@
 using Silver.Models.EditModel.CopyAction;
-using Silver.Models.EditModel.ValueMapping;
 using System.ComponentModel;
 using System.Xml.Serialization;
 

@@ -1,6 +1,5 @@
 using Silver.Models.Actions;
 using Silver.Models.EditModel.CopyAction;
-using Silver.Models.SilverModels.CRUD;
 using System;
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml.Serialization;
-using Silver.Models.Controller;
 using Newtonsoft.Json;
 
 namespace Silver.Models.EditModel.Lookup

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Silver.Models.Controller;
 
 namespace Silver.Models.EditModel.Lookup
 {

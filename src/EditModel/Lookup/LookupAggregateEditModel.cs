@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Xml.Serialization;
-using Silver.Models.Controller;
 
 namespace Silver.Models.EditModel.Lookup
 {

@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using Silver.Models.Controller;
 using Newtonsoft.Json;
 
 namespace Silver.Models.EditModel.Lookup

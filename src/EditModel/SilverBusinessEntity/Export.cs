@@ -1,3 +1,5 @@
+using Silver.Models.Navigation;
+
 namespace Silver.Models.EditModel.SilverBusinessEntity;
 
 /// <summary>

@@ -1,5 +1,3 @@
-using Silver.Models.Editables;
-using Silver.Models.Editables.Common;
 using System.Xml.Serialization;
 
 namespace Silver.Models.EditModel.Solution;
@@ -48,25 +46,25 @@ public class SilverApplicationSolutionEditModel : BaseEditModel {
     [XmlElement(ElementName="SilverUserManagement")]
     public SilverUserManagement SilverUserManagement {
         get { return this.silverUserManagement; }
-        // Nested objects go through SetAndSubscribe instead of a plain assignment plus
+        // Nested objects go through SetValue instead of a plain assignment plus
         // PropertyChange; keep the four object-valued properties consistent with each other when
         // adding one.
-        set { this.SetAndSubscribe<SilverUserManagement>(ref this.silverUserManagement, value); }
+        set { this.SetValue<SilverUserManagement>(ref this.silverUserManagement, value); }
     }
     [XmlElement(ElementName="UpdateSettings")]
     public UpdateSettings UpdateSettings {
         get { return this.updateSettings; }
-        set { this.SetAndSubscribe<UpdateSettings>(ref this.updateSettings, value); }
+        set { this.SetValue<UpdateSettings>(ref this.updateSettings, value); }
     }
     [XmlElement(ElementName="Domains")]
     public Domains Domains {
         get { return this.domains; }
-        set { this.SetAndSubscribe<Domains>(ref this.domains, value); }
+        set { this.SetValue<Domains>(ref this.domains, value); }
     }
     [XmlElement(ElementName="Territories")]
     public Territories Territories {
         get { return this.territories; }
-        set { this.SetAndSubscribe<Territories>(ref this.territories, value); }
+        set { this.SetValue<Territories>(ref this.territories, value); }
     }
     /// <summary>
     /// Attribute names are matched case-sensitively, such as "solutionID", so renaming one breaks

@@ -11,6 +11,7 @@ namespace EvneZo.Models.Layout
         public Sizing Size { get; set; } = new Sizing{Value = 1, Type = "fr"};
         public Sizing MinSize { get; set; } = new Sizing{Value = 1, Type = "fr"};
         public Sizing MaxSize { get; set; } = new Sizing{Value = 1, Type = "fr"};
+        public string GetSizing() => new GridCellTemplateModel { Size = Size, MinSize = MinSize, MaxSize = MaxSize }.GetSizing();
         /// <summary>
         /// Content starts aligned to the start on both axes.
         /// </summary>

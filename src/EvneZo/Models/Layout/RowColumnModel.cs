@@ -11,5 +11,6 @@ namespace EvneZo.Models.Layout
         public Sizing MinSize { get; set; }
         public int OrderNumber { get; set; }
         public Sizing Size { get; set; }
+        public string GetSizing() => new GridCellTemplateModel { Size = Size, MinSize = MinSize, MaxSize = MaxSize }.GetSizing();
     }
 }

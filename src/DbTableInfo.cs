@@ -1,0 +1,8 @@
+namespace Silver.Models;
+
+/// <summary>
+/// Table metadata read from the database beside its DbColumnInfo rows; kept in memory only.
+/// </summary>
+public class DbTableInfo
+{
+}

@@ -1,0 +1,8 @@
+namespace Silver.Models.ViewModels;
+
+/// <summary>
+/// One parameter of a basement function.
+/// </summary>
+public class BasementFunctionParameter
+{
+}
