@@ -401,8 +401,7 @@ namespace Silver.Models.Actions
         }
 
         /// <summary>
-        /// Post-order: descendants come first and this node last. This checks whether Action itself
-        /// has a second exit, not whether this node does.
+        /// Post-order: descendants come first and this node last.
         /// </summary>
         public List<IAction> GetAllChildActions()
         {
@@ -411,7 +410,7 @@ namespace Silver.Models.Actions
             {
                 retVal.AddRange(Action.GetAllChildActions());
             }
-            if (Action is IDoubleExitAction doubleExitAction && doubleExitAction.SecondAction != null)
+            if (this is IDoubleExitAction doubleExitAction && doubleExitAction.SecondAction != null)
             {
                 retVal.AddRange(doubleExitAction.SecondAction.GetAllChildActions());
             }
@@ -814,11 +813,9 @@ namespace Silver.Models.Actions
             {
                 retVal = Action.ActionIdInUse(actionInUse);
             }
-            // The check is done on Action as a double-exit node, so that subtree is asked again
-            // after the call above and its results may be listed twice.
-            if (Action is IDoubleExitAction doubleExitAction)
+            if (this is IDoubleExitAction doubleExitAction && doubleExitAction.SecondAction != null)
             {
-                var check = doubleExitAction.ActionIdInUse(actionInUse);
+                var check = doubleExitAction.SecondAction.ActionIdInUse(actionInUse);
                 retVal.AddRange(check);
             }
 
@@ -833,9 +830,9 @@ namespace Silver.Models.Actions
             {
                 retVal = Action.BusinessEntityInUse(businessEntityName);
             }
-            if (Action is IDoubleExitAction doubleExitAction)
+            if (this is IDoubleExitAction doubleExitAction && doubleExitAction.SecondAction != null)
             {
-                var check = doubleExitAction.BusinessEntityInUse(businessEntityName);
+                var check = doubleExitAction.SecondAction.BusinessEntityInUse(businessEntityName);
                 retVal.AddRange(check);
             }
 
@@ -850,9 +847,9 @@ namespace Silver.Models.Actions
             {
                 retVal = Action.LookupNameIsInUse(lookupName);
             }
-            if (Action is IDoubleExitAction doubleExitAction)
+            if (this is IDoubleExitAction doubleExitAction && doubleExitAction.SecondAction != null)
             {
-                var check = doubleExitAction.LookupNameIsInUse(lookupName);
+                var check = doubleExitAction.SecondAction.LookupNameIsInUse(lookupName);
                 retVal.AddRange(check);
             }
 
@@ -869,9 +866,9 @@ namespace Silver.Models.Actions
                 Action.CleanLocalVariables();
             }
 
-            if( Action is IDoubleExitAction doubleExitAction)
+            if (this is IDoubleExitAction doubleExitAction && doubleExitAction.SecondAction != null)
             {
-                doubleExitAction.CleanLocalVariables();
+                doubleExitAction.SecondAction.CleanLocalVariables();
             }
         }
     }

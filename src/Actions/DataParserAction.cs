@@ -471,7 +471,7 @@ namespace Silver.Models.Actions
         public ParserJsonResultType JsonResultTypes { get; set; } = ParserJsonResultType.Text;
         [DefaultValue(ParserXmlResultTypes.Text)]
         public ParserXmlResultTypes XmlResultTypes { get; set; } = ParserXmlResultTypes.Text;
-        [DefaultValue(ParserXmlResultTypes.Text)]
+        [DefaultValue(ParserRegexResultTypes.Text)]
         public ParserRegexResultTypes RegexResultTypes { get; set; } = ParserRegexResultTypes.Text;
         public ActionDataTypes FileCastType { get; set; } = ActionDataTypes.Txt;
         [DefaultValue(ParserDataTableResultTypes.DataTable)]

@@ -53,7 +53,7 @@ public class DeleteEntityAction : BaseAction, IEntityAction, ICancelOnErrorActio
 
         retval.Add(new ActionVariableMeta(this, "TargetBusinessEntityName", "TargetName", "TargetName", ActionVariableTypes.Text));
         retval.Add(new ActionVariableMeta(this, "TargetIdentifier", "TargetIdentifier", "TargetIdentifier", ActionVariableTypes.Text));
-        retval.Add(new ActionVariableMeta(this, "TargetIdentifier", "TargetIdentifier", "Errors", ActionVariableTypes.TextArray));
+        retval.Add(new ActionVariableMeta(this, "Errors", "Errors", "Errors", ActionVariableTypes.TextArray));
 
         return retval;
     }

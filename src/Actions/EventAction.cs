@@ -110,7 +110,7 @@ public class EventAction : BaseAction, IStartingAction, IActionOrConstraints
         {
             // A Security-typed value with no property selected cannot be evaluated, so it is an
             // error rather than a warning.
-            if (constraints.Any(x => x.PropertyValueParameter.ParameterType == SilverParameterType.Security && string.IsNullOrEmpty(x.PropertyValueParameter.Value)))
+            if (constraints.Any(x => x.PropertyParameter.ParameterType == SilverParameterType.Security && string.IsNullOrEmpty(x.PropertyParameter.Value)))
             {
                 result.Errors.Add(new Error("Invalid constraint found: property set to Security type and Security property not selected!", ActionId));
             }

@@ -124,6 +124,22 @@ public class GetLookupAction : BaseAction, ISetupDepandantAction, IEntityAction,
         return baseResult;
     }
 
+    public override List<VariableInUseLog> LookupNameIsInUse(string lookupName)
+    {
+        List<VariableInUseLog> report = new();
+        if (TargetName == lookupName)
+        {
+            report.Add(new VariableInUseLog
+            {
+                Action = this,
+                PropertyName = "TargetName",
+                VariableValue = $"Lookup {lookupName} is targeted in {DisplayName}: {Name}"
+            });
+        }
+        report.AddRange(base.LookupNameIsInUse(lookupName));
+        return report;
+    }
+
     /// <summary>
     /// Clears computed pagination results so a later run does not reuse them.
     /// </summary>

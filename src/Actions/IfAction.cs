@@ -130,7 +130,7 @@ public class IfAction : BaseAction, IDoubleExitAction, IAction, IBaseEditModel, 
         else
         {
             // A Security-type value needs a selected property; an empty one is an Error.
-            if (constraints.Any(x => x.PropertyValueParameter.ParameterType == SilverParameterType.Security && string.IsNullOrEmpty(x.PropertyValueParameter.Value)))
+            if (constraints.Any(x => x.PropertyParameter.ParameterType == SilverParameterType.Security && string.IsNullOrEmpty(x.PropertyParameter.Value)))
             {
                 baseResult.Errors.Add(new Error("Invalid constraint found: property set to Security type and Security property not selected!", ActionId));
             }

@@ -8,7 +8,7 @@ namespace Silver.Models.Actions
     {
         private ObservableCollection<IAction> actions;
 
-        public SilverActions() { actions = new ObservableCollection<IAction>(); }
+        public SilverActions() { Actions = new ObservableCollection<IAction>(); }
 
         public ObservableCollection<IAction> Actions
         {

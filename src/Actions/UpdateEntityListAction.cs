@@ -23,7 +23,7 @@ namespace Silver.Models.Actions
         public string TargetID { get; set; }
         [UsesVariableName]
         [UsesVariableId]
-        public SilverParameters UpdateParameters { get; set; }
+        public SilverParameters UpdateParameters { get; set; } = new SilverParameters();
         public int Skip { get; set; }
         [UsesVariableName]
         public SilverParameter SkipParameter { get; set; }
