@@ -7,6 +7,7 @@ namespace Silver.Models.Navigation;
 /// Each setter raises PropertyChange after storing the value, so a parent list learns of edits; it
 /// fires even when the new value equals the old one.
 /// </summary>
+[XmlType("NavigationSilverParameter")]
 public class SilverParameter: BaseEditModel
 { 
     private string? name;

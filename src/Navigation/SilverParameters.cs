@@ -7,6 +7,7 @@ namespace Silver.Models.Navigation;
 
 
 [XmlRoot(ElementName = "NavigationParameters")]
+[XmlType("NavigationSilverParameters")]
 public class SilverParameters: BaseEditModel
 {
     /// <summary>

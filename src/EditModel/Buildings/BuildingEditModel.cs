@@ -54,9 +54,7 @@ namespace Silver.Models.EditModel.Buildings
         public Silver.Models.SilverMenus.SilverDynamicMenus DynamicMenus
         {
             get { return dynamicMenus; }
-            // The field is assigned before SetValue, so SetValue sees an equal value; whether it
-            // still raises a notification depends on SetValue.
-            set { dynamicMenus = value; SetValue<Silver.Models.SilverMenus.SilverDynamicMenus>(ref dynamicMenus, value); }
+            set { SetValue<Silver.Models.SilverMenus.SilverDynamicMenus>(ref dynamicMenus, value); }
         }
         [XmlElement(ElementName = "Reception")]
         public Reception Reception
