@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Xml.Linq;
-using System.Xml.Serialization;
 using Silver.Constants;
 using Silver.Models.EditModel;
 using Silver.Models.EditModel.Buildings;
@@ -31,20 +30,12 @@ using Silver.Models.Navigation;
 using Silver.Models.Template;
 using Silver.Models.ViewModels;
 using BusinessEntityModel = Silver.Models.EditModel.BusinessEntity;
+using static Silver.Models.Tests.Xml;
 
 namespace Silver.Models.Tests;
 
 public class EditModelTests
 {
-    private static string ToXml<T>(T model)
-    {
-        var writer = new StringWriter();
-        new XmlSerializer(typeof(T)).Serialize(writer, model);
-        return writer.ToString();
-    }
-
-    private static T FromXml<T>(string xml) => (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
-
     [Fact]
     public void M1_TracksChangesAcrossNestedModels()
     {

@@ -1,5 +1,4 @@
 using System.Xml.Linq;
-using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Silver.Models.Authorizations;
 using Silver.Models.Dashboard;
@@ -15,20 +14,12 @@ using Silver.Models.ViewModels;
 using LookupAppend = Silver.Models.EditModel.Lookup.LookupAppend;
 using SilverParameter = Silver.Models.SilverModels.SilverParameter;
 using SilverParameters = Silver.Models.SilverModels.SilverParameters;
+using static Silver.Models.Tests.Xml;
 
 namespace Silver.Models.Tests;
 
 public class UiModelTests
 {
-    private static string ToXml<T>(T model)
-    {
-        var writer = new StringWriter();
-        new XmlSerializer(typeof(T)).Serialize(writer, model);
-        return writer.ToString();
-    }
-
-    private static T FromXml<T>(string xml) => (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
-
     [Fact]
     public void U1_BuildsInlineCss()
     {
