@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace Silver.Models.EditModel;
 
 /// <summary>
-/// Only name, businessEntity and CardSpacing carry XML attribute mappings; all the other members
-/// serialize as child elements under their property names.
+/// Only name and businessEntity are XML attributes; all the other members serialize as child
+/// elements under their property names.
 /// </summary>
 [XmlRoot(ElementName="CardLayout")]
 public class CardLayout {
@@ -18,10 +18,9 @@ public class CardLayout {
 
 
     /// <summary>
-    /// CardSpacing is a class, which XmlSerializer cannot write as an XML attribute; it fails when
-    /// building a serializer for this type.
+    /// CardSpacing is a class, so it is written as a child element.
     /// </summary>
-    [XmlAttribute(AttributeName="CardSpacing")]
+    [XmlElement(ElementName="CardSpacing")]
     public CardSpacing CardSpacing { get; set; }
 
     public Dimentions Dimentions {get;set;}

@@ -12,7 +12,7 @@ namespace Silver.Models.Layouts
         public string ParentTemplate { get; set; } = "root";
         public bool AutoCount { get; set; }
         public int ItemCount { get; set; }
-        private List<LayoutColumn>? Columns { get; set; }
+        public List<LayoutColumn>? Columns { get; set; }
         public string? Template { get; set; }
         public UiStyleBase Style { get; set; }
 

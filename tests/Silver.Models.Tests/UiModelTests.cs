@@ -323,11 +323,54 @@ public class UiModelTests
         section.SetRootValue("r4");
         Assert.Equal("r3", section.Template);
 
+        var byParent = new LayoutColumn("R", "P");
+        byParent.SetRouting("parent");
+        var byRoot = new LayoutColumn("R", "P");
+        byRoot.SetRouting("root");
+        var routed = new ColumnizeSection("S1") { Columns = new List<LayoutColumn> { byParent, byRoot } };
+        routed.SetRootValue("S2");
+        Assert.Equal(("S2", "S2"), (byParent.Template, byRoot.Template));
+        routed.SetRouting("x");
+        routed.SetRootValue("S3");
+        Assert.Equal(("S2", "S3", "S3"), (byParent.Template, byParent.RootTemplate, byRoot.Template));
+
         var columns = new LayoutColumns();
         columns.Columns.Add(new LayoutColumn("a", "a"));
         columns.Columns.Add(new LayoutColumn("b", "c"));
         Assert.Equal(1, columns.GetTemplateUsageCountCol("a"));
         Assert.IsType<ColumnizeSection>(Assert.Single(new SilverLayout { Sections = { section } }.Sections));
+    }
+
+    [Fact]
+    public void U15_WritesAndReadsViewLayoutsXml()
+    {
+        var field = new RowField { Source = "Name", Bold = true, Spacing = new CardSpacing { Top = "2px" } };
+        var card = new CardLayout
+        {
+            Name = "OrderCard",
+            BusinessEntity = "Order",
+            CardSpacing = new CardSpacing { Top = "4px", AllCornersMatch = true },
+            Dimentions = new Dimentions { Width = "300px" },
+            MainColumn = new CardColumn { Rows = new List<ColumnRows> { new() { Field = new List<RowField> { field } } } }
+        };
+        var layouts = new ViewLayouts
+        {
+            CardLayouts = new CardLayouts { CardLayout = new List<CardLayout> { card, new() { Name = "Second" } } },
+            GridLayouts = new GridLayouts { GridLayout = new GridLayout { Name = "OrderGrid" } }
+        };
+
+        var xml = ToXml(layouts);
+        var back = FromXml<ViewLayouts>(xml);
+
+        var element = XDocument.Parse(xml).Descendants("CardLayout").First();
+        Assert.Equal(("OrderCard", "Order"), ((string)element.Attribute("name"), (string)element.Attribute("businessEntity")));
+        Assert.Equal(2, back.CardLayouts.CardLayout.Count);
+        var read = back.CardLayouts.CardLayout[0];
+        Assert.Equal(("OrderCard", "Order", "4px", true, "300px"),
+            (read.Name, read.BusinessEntity, read.CardSpacing.Top, read.CardSpacing.AllCornersMatch, read.Dimentions.Width));
+        var readField = Assert.Single(Assert.Single(read.MainColumn.Rows).Field);
+        Assert.Equal(("Name", true, "2px"), (readField.Source, readField.Bold, readField.Spacing.Top));
+        Assert.Equal("OrderGrid", back.GridLayouts.GridLayout.Name);
     }
 
     [Fact]
