@@ -1,5 +1,4 @@
 using System.Xml;
-using System.Xml.Serialization;
 using Newtonsoft.Json;
 using Silver.Core;
 using Silver.Models.Actions;
@@ -8,6 +7,7 @@ using Silver.Models.EditModel.CopyAction;
 using Silver.Models.Enums;
 using Silver.Models.Extensions;
 using Silver.Models.SilverModels;
+using static Silver.Models.Tests.Xml;
 
 namespace Silver.Models.Tests;
 
@@ -352,10 +352,7 @@ public class ActionFlowTests
         Assert.Null(doc.DocumentElement.TryGetMethodAction("Missing"));
         Assert.Equal("m1", doc.DocumentElement.TryParse<MethodCallerAction>("Visible").MethodId);
 
-        var parser = new DataParserAction { Name = "P" };
-        var writer = new StringWriter();
-        new XmlSerializer(typeof(DataParserAction)).Serialize(writer, parser);
-        Assert.Contains("DataParserAction", writer.ToString());
+        Assert.Contains("DataParserAction", ToXml(new DataParserAction { Name = "P" }));
     }
 
     [Fact]
