@@ -214,7 +214,7 @@ namespace Silver.Models.Actions
         /// <summary>
         /// A collection of datatable columns that can be used for querying the datatable
         /// </summary>
-        public List<string> DatatableColumns { get; }
+        public List<string> DatatableColumns { get; } = new List<string>();
 
         public static bool IsBusinessEntityType(ActionVariableTypes type)
         {

@@ -420,7 +420,7 @@ namespace Silver.Models.Actions
 
 
         /// <summary>
-        /// Only one branch is searched: when a main child exists, the second exit is never visited.
+        /// Searches the main exit first, then the second exit.
         /// </summary>
         public bool IsChildInChain(INodeGraph childNode)
         {
@@ -428,11 +428,11 @@ namespace Silver.Models.Actions
             {
                 return true;
             }
-            if (ChildGraph != null)
+            if (ChildGraph != null && ChildGraph.IsChildInChain(childNode))
             {
-                return ChildGraph.IsChildInChain(childNode);
+                return true;
             }
-            else if (this is IDoubleExitAction doubleExitAction)
+            if (this is IDoubleExitAction doubleExitAction)
             {
                 if (doubleExitAction.SecondAction != null)
                 {
@@ -557,7 +557,7 @@ namespace Silver.Models.Actions
 
         /// <summary>
         /// Finds a variable reference written as "$$name." or "$$name$$" inside a parameter value;
-        /// when newVariableName is given, references of the "$$name." form are renamed. Any "$$" in
+        /// when newVariableName is given, the references are renamed. Any "$$" in
         /// variableName is removed first, so "$$x$$" and "x" behave the same.
         /// </summary>
         internal void CheckVariableInUs(SilverParameter parameter, string variableName, string name, ref List<VariableInUseLog> listInUsed, string newVariableName)
@@ -580,9 +580,8 @@ namespace Silver.Models.Actions
                 }
                 else if (parameter.Value.Contains(searchPattern1))
                 {
-                    // This uses searchPattern, not searchPattern1, so a match found only in the
-                    // "$$name$$" form is logged but the value keeps its old text.
-                    if (newVariableName != null) parameter.Value = parameter.Value.Replace(searchPattern, newVariableName + ".");
+                    // The "$$name$$" form is renamed to "newName$$".
+                    if (newVariableName != null) parameter.Value = parameter.Value.Replace(searchPattern1, newVariableName + "$$");
                     listInUsed.Add(new VariableInUseLog()
                     {
                         Action = this,

@@ -91,11 +91,10 @@ namespace Silver.Models.Actions
                     case InputActionTypes.Tags:
                     case InputActionTypes.Dropdown:
                     case InputActionTypes.Combobox:
-                        // The cast returns null when InputSettings is missing or of another type,
-                        // and reading IsMultiSelect then throws. These input types need
-                        // SourceBaseSettings set.
+                        // Missing or non-source settings count as single-select, so the input
+                        // yields one Text variable.
                         var dropDown = input.InputSettings as SourceBaseSettings;
-                        if (dropDown.IsMultiSelect)
+                        if (dropDown != null && dropDown.IsMultiSelect)
                         {
                             result.Add(new ActionVariableMeta(this, input.Name, "NewVariable", input.Name, ActionVariableTypes.TextArray) { Source = this.ActionId, ParameterId = input.Id });
                         }
@@ -120,12 +119,10 @@ namespace Silver.Models.Actions
         public override List<VariableInUseLog> VariableNameIsInUse(string variableName, string newVariableName = null)
         {
             var result = new List<VariableInUseLog>();
+            // The action-level Label is checked once, whatever the number of inputs.
+            CheckVariableInUs(this.Label, variableName, "Name", ref result, newVariableName);
             foreach (var input in InputParameters)
             {
-                // The action-level Label is checked once per input. With three inputs it is
-                // visited three times and can add up to three log entries, and with no inputs it
-                // is never checked.
-                CheckVariableInUs(this.Label, variableName, "Name", ref result, newVariableName);
                 CheckVariableInUs(input.Label, variableName, "Name", ref result, newVariableName);
                 CheckVariableInUs(input.PredefinedValue, variableName, "Name", ref result, newVariableName);
                 CheckVariableInUs(input.PlaceHolder, variableName, "Name", ref result, newVariableName);

@@ -20,9 +20,9 @@ namespace Silver.Models.Actions
         public override List<VariableInUseLog> VariableNameIsInUse(string variableName, string newVariableName = null)
         {
             var result = new List<VariableInUseLog>();
-            // LoadingText is not initialized here. A null parameter throws here, while a null
+            // LoadingText is not initialized here, as on a hide-loading step; a null parameter or
             // Value is skipped.
-            if (this.LoadingText.Value != null)
+            if (this.LoadingText?.Value != null)
             {
                 // This is a substring match and a replace-all, like LoadFileAction.Path, so
                 // partial names are matched and renamed as well.

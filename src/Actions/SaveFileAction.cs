@@ -30,8 +30,8 @@ namespace Silver.Models.Actions
             }
             set
             {
-                // Turning overwrite on clears increment, but turning increment on later does not
-                // clear overwrite, so the setter order matters on load.
+                // Turning overwrite on clears increment, and turning increment on clears
+                // overwrite, so on load the flag set last wins.
                 canOverwrite = value;
 
                 if (canOverwrite == true)
@@ -41,7 +41,9 @@ namespace Silver.Models.Actions
             }
         }
 
-        public bool CanIncrementIfExist { get; set; } = false;
+        private bool canIncrementIfExist = false;
+
+        public bool CanIncrementIfExist { get => canIncrementIfExist; set { canIncrementIfExist = value; if (value) canOverwrite = false; } }
 
         public bool CancelOnError { get; set; }
 

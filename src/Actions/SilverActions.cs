@@ -15,7 +15,12 @@ namespace Silver.Models.Actions
             get { return actions; }
             set
             {
-                // Only additions are handled. Removing or replacing items adds no new handler.
+                // Items already in the new collection and later additions are handled. Removing or
+                // replacing items adds no new handler.
+                foreach (BaseEditModel item in value)
+                {
+                    item.OnPropertyChanged += (s, e) => PropertyChange();
+                }
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems?.Count > 0)

@@ -33,7 +33,7 @@ namespace Silver.Models.Actions
         public SilverParameters UpdateParameters { get; set; } = new SilverParameters();
 
         public IAction SecondAction { get; set; }
-        public string FirstActionLabel { get; set; } = "On Subnmit";
+        public string FirstActionLabel { get; set; } = "On Submit";
         public string SecondActionLabel { get; set; } = "On Cancel";
         public bool CancelOnError { get; set; }
 

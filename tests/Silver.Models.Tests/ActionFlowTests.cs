@@ -143,6 +143,9 @@ public class ActionFlowTests
 
         var loop = new LoopAction { Name = "L", LoopType = LoopTypes.File };
         Assert.Equal(6, loop.GetIndexVariables().Count);
+
+        var tags = new InputAction { Name = "In", InputParameters = { new InputActionParameter { Name = "Tags", InputType = InputActionTypes.Tags } } };
+        Assert.Contains(tags.GetLocalVariables(), m => m.Name == "Tags" && m.Type == ActionVariableTypes.Text);
     }
 
     [Fact]
@@ -218,6 +221,13 @@ public class ActionFlowTests
         user.VariableNameIsInUse("$$Local:Total$$", "$$Local:Sum");
         Assert.Equal("$$Local:Sum.Value", alert.Message.Value);
 
+        alert.Message.Value = "Sum: $$Local:Total$$";
+        user.VariableNameIsInUse("$$Local:Total$$", "$$Local:Sum");
+        Assert.Equal("Sum: $$Local:Sum$$", alert.Message.Value);
+
+        alert.Action = new LoadingAction { Name = "Hide" };
+        Assert.Empty(user.VariableNameIsInUse("x"));
+
         var update = new UpdateEntityListAction { Name = "Upd" };
         Assert.Empty(update.VariableNameIsInUse("x"));
         Assert.Empty(update.VariableIdInUse("x"));
@@ -273,6 +283,7 @@ public class ActionFlowTests
         Assert.True(method.IsTypeInChain<InputAction>());
         Assert.False(method.IsTypeInChain<ReturnAction>());
         Assert.True(method.IsChildInChain(alert));
+        Assert.True(method.IsChildInChain(input));
         Assert.Equal(new[] { inner }, method.GetChildrenOfType<IfAction>());
 
         var loops = new List<LoopAction>();
@@ -353,6 +364,10 @@ public class ActionFlowTests
         Assert.Equal("m1", doc.DocumentElement.TryParse<MethodCallerAction>("Visible").MethodId);
 
         Assert.Contains("DataParserAction", ToXml(new DataParserAction { Name = "P" }));
+
+        var meta = new ActionVariableMeta { Name = "Rows" };
+        meta.DatatableColumns.Add("Id");
+        Assert.Equal("Id", FromXml<ActionVariableMeta>(ToXml(meta)).DatatableColumns.Single());
     }
 
     [Fact]
@@ -366,5 +381,11 @@ public class ActionFlowTests
         alert.Description = "changed";
 
         Assert.True(list.IsChanged);
+
+        var given = new AlertAction { Name = "G" };
+        var assigned = new SilverActions { Actions = new() { given } };
+        assigned.AcceptChanges();
+        given.Description = "changed";
+        Assert.True(assigned.IsChanged);
     }
 }

@@ -916,7 +916,7 @@ public sealed class UpdateEntityFormActionCompactConfiguration
 
     public bool UpsertOnConfirm { get; set; } = true;
 
-    public string SubmitLabel { get; set; } = "On Subnmit";
+    public string SubmitLabel { get; set; } = "On Submit";
 
     public string CancelLabel { get; set; } = "On Cancel";
 }
