@@ -157,6 +157,44 @@ public class EditModelTests
         var parameter = new BusinessEntityModel.Parameter { Name = "Order", Value = null };
         Assert.False(Validator.TryValidateObject(parameter, new ValidationContext(parameter), null, true));
         Assert.Equal("BusinessEntity:Order", parameter.FullName);
+
+        var parts = XElement.Parse(ToXml(new BusinessEntityModel.BusinessEntityEditModel { GoogleCalendarStartDate = "2024-01-01", GoogleCity = "Utrecht" }));
+        Assert.Equal("2024-01-01;;;", (string)parts.Attribute("googleAddToCalendarURL"));
+        Assert.Equal(";;Utrecht;", (string)parts.Attribute("googleMapsProperties"));
+    }
+
+    [Fact]
+    public void M3_ColumnSortAndTriggerSettingsAreKept()
+    {
+        var column = FromXml<BusinessEntityModel.List>(ToXml(new BusinessEntityModel.List { ListColumnField = "Status", GroupBy = true }));
+        Assert.Equal(("Status", true), (column.ListColumnField, column.AllowGroupBy));
+
+        Assert.Contains("orderField=\"true\"", ToXml(new BusinessEntityModel.Order { OrderMode = OrderModes.Ascending }));
+        Assert.Null(new BusinessEntityModel.Triggers { Trigger = null }.Trigger);
+
+        var url = new BusinessEntityModel.NavigateUrl { Parameter = { new BusinessEntityModel.Parameter { Name = "Controller", Value = "x.orders" } } };
+        Assert.Equal("/home/orders?Id=", url.DisplayUrl);
+        url.SetParameteValues();
+        Assert.Equal("ID", url.Parameter[1].Name);
+    }
+
+    [Fact]
+    public void M1_CollectionsReportEditsOfTheirItems()
+    {
+        var parameters = new BusinessEntityModel.Parameters();
+        var validations = new BusinessEntityModel.Validations();
+        parameters.AcceptChanges();
+        validations.AcceptChanges();
+        parameters.Parameter.Add(new BusinessEntityModel.Parameter());
+        validations.Validation.Add(new BusinessEntityModel.Validation());
+        Assert.True(parameters.IsChanged);
+        Assert.True(validations.IsChanged);
+
+        var trigger = new BusinessEntityModel.Trigger();
+        var triggers = new BusinessEntityModel.Triggers { Trigger = new() { trigger } };
+        triggers.AcceptChanges();
+        trigger.Name = "OnSave";
+        Assert.True(triggers.IsChanged);
     }
 
     [Fact]

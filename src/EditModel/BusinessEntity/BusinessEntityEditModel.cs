@@ -227,11 +227,11 @@ namespace Silver.Models.EditModel.BusinessEntity
             }
         }
         /// <summary>
-        /// Uses the field that the getter last filled, and treats an all-separator value such as
-        /// ";;;" as unset.
+        /// Rebuilds the value through the getter, and treats an all-separator value such as ";;;"
+        /// as unset.
         /// </summary>
         [Newtonsoft.Json.JsonIgnore]
-        public bool GoogleAddToCalendarURLSpecified => googleAddToCalendarUrl != null && googleAddToCalendarUrl.Replace(";", "").Trim().Length > 0;
+        public bool GoogleAddToCalendarURLSpecified => GoogleAddToCalendarURL != null && GoogleAddToCalendarURL.Replace(";", "").Trim().Length > 0;
 
         [XmlIgnore]
         public string GoogleCalendarStartDate
@@ -294,7 +294,7 @@ namespace Silver.Models.EditModel.BusinessEntity
             }
         }
         [Newtonsoft.Json.JsonIgnore]
-        public bool GoogleMapsPropertiesSpecified => googleMapsProperties != null && googleMapsProperties.Replace(";", "").Trim().Length > 0;
+        public bool GoogleMapsPropertiesSpecified => GoogleMapsProperties != null && GoogleMapsProperties.Replace(";", "").Trim().Length > 0;
         [XmlIgnore]
         public string GoogleAddress
         {

@@ -110,9 +110,9 @@ namespace Silver.Models.EditModel.BusinessEntity
             get => allowGroupBy;
             set
             {
-                // Turning grouping on also sets the backing field to "true" directly, so no change
-                // notification is raised for ListColumnField.
-                if (value)
+                // Turning grouping on also sets an empty ListColumnField to "true" directly, so no
+                // change notification is raised for ListColumnField; a named field is kept.
+                if (value && string.IsNullOrEmpty(listColumnField))
                 {
                     // Turning AllowGroupBy off later leaves listColumnField as "true".
                     listColumnField = "true";
@@ -133,12 +133,12 @@ namespace Silver.Models.EditModel.BusinessEntity
             set
             {
                 // Setting GroupBy implies AllowGroupBy, so a grouped column is always written with
-                // allowGroupBy="true" too. The backing fields are set directly, so only the
-                // GroupBy change is notified.
+                // allowGroupBy="true" too, and an empty ListColumnField becomes "true". The backing
+                // fields are set directly, so only the GroupBy change is notified.
                 if (value)
                 {
                     allowGroupBy = true;
-                    listColumnField = "true";
+                    if (string.IsNullOrEmpty(listColumnField)) listColumnField = "true";
                 }
                 groupBy = value;
                 PropertyChange();

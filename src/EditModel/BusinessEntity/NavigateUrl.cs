@@ -51,14 +51,14 @@ namespace Silver.Models.EditModel.BusinessEntity
 
                 string displayUrl = basePath;
 
-                // Uses the property getter, not the field, so a missing Controller parameter
-                // yields a default object instead of null.
+                // Uses the property getters, not the fields, so a missing Controller or ID
+                // parameter yields a default object instead of null.
                 if (ControllerParameter.Value?.Length > 0)
                 {
                     // Once "?Id=" is added, every later parameter must be joined with "&".
                     controller = true;
                     displayUrl += @"/" + controllerParameter.Value;
-                    displayUrl += "?Id=" + controllerIdParameter.Value;
+                    displayUrl += "?Id=" + ControllerIdParameter.Value;
                 }
 
                 if (ParameterList.Count > 0)
@@ -112,7 +112,7 @@ namespace Silver.Models.EditModel.BusinessEntity
                 parameter.Add(controllerParameter);
                 // The "BusinessEntity:<base>." prefix is removed again by ParseParameterValues,
                 // which keeps the text after the first dot.
-                parameter.Add(new Parameter() { Name = controllerIdParameter.Name, Value = "BusinessEntity:" + controllerIdParameter.BaseEntityName + "." + controllerIdParameter.Value });
+                parameter.Add(new Parameter() { Name = ControllerIdParameter.Name, Value = "BusinessEntity:" + ControllerIdParameter.BaseEntityName + "." + ControllerIdParameter.Value });
             }
 
             foreach (Parameter parameter in ParameterList)

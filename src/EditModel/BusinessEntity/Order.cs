@@ -25,8 +25,8 @@ namespace Silver.Models.EditModel.BusinessEntity
 
 
         /// <summary>
-        /// Read-only, so it is written to XML but never read back. It is false only when OrderMode
-        /// is None.
+        /// Written to XML, and ignored when read back, since OrderMode comes from defaultSortOrder.
+        /// It is false only when OrderMode is None.
         /// </summary>
         [XmlAttribute(AttributeName = "orderField")]
         public bool OrderField
@@ -38,7 +38,8 @@ namespace Silver.Models.EditModel.BusinessEntity
                     return false; ;
                 }
                 return true;
-            }            
+            }
+            set { }
         }
 
         [XmlAttribute(AttributeName = "defaultSortOrder")]

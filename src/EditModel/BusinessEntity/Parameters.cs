@@ -11,10 +11,15 @@ namespace Silver.Models.EditModel.BusinessEntity
     public class Parameters : BaseEditModel
     {
         /// <summary>
-        /// Starts as an empty collection, but no handler is attached until the setter runs. Adds
-        /// made before that are not tracked.
+        /// Replaced through the setter by the constructor, so adds are tracked from the start.
         /// </summary>
         private ObservableCollection<Parameter> parameter = new ObservableCollection<Parameter>();
+
+        public Parameters()
+        {
+            Parameter = new ObservableCollection<Parameter>();
+        }
+
         [XmlElement(ElementName = "Parameter")]
         public ObservableCollection<Parameter> Parameter { 
             get => parameter; 

@@ -20,8 +20,18 @@ namespace Silver.Models.EditModel.BusinessEntity
             }
             set
             {
-                // Only triggers added after the collection is assigned are hooked to raise a
-                // change of Triggers; items already in it are not.
+                // A null value is stored as it is.
+                if (value == null)
+                {
+                    trigger = null;
+                    return;
+                }
+                // Triggers already in the collection and those added later are hooked to raise a
+                // change of Triggers.
+                foreach (BaseEditModel item in value)
+                {
+                    item.OnPropertyChanged += (c, @do) => this.PropertyChange();
+                }
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)

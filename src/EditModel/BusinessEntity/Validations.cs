@@ -11,10 +11,16 @@ namespace Silver.Models.EditModel.BusinessEntity
     public class Validations: BaseEditModel
     {
         /// <summary>
-        /// Starts as an empty collection, but it is only hooked for change tracking once the setter
-        /// is used.
+        /// Replaced through the setter by the constructor, so it is hooked for change tracking from
+        /// the start.
         /// </summary>
         private ObservableCollection<Validation> validation = new ObservableCollection<Validation>();
+
+        public Validations()
+        {
+            Validation = new ObservableCollection<Validation>();
+        }
+
         [XmlElement(ElementName = "Validation")]
         public ObservableCollection<Validation> Validation { 
             get => validation; 

@@ -102,17 +102,7 @@ namespace Silver.Models.EditModel.Controller
         public string Group
         {
             get { return group; }
-            set
-            {
-                // The change is raised before the field is assigned, so a handler that reads Group
-                // during the notification still sees the old value.
-                if (ShouldNotifyChange(group, value))
-                {
-                    PropertyChange();
-                }
-
-                group = value;
-            }
+            set => SetValue(ref group, value);
         }
 
 
