@@ -437,8 +437,8 @@ namespace Silver.Models.Actions
     public class ParserParameter : SilverParameter
     {
         /// <summary>
-        /// The initial collection is created directly in the field, so changes to it do not raise
-        /// PropertyChange; only collections assigned through the setter do.
+        /// The initial collection is created directly in the field, and the constructor replaces it
+        /// through the setter, so changes raise PropertyChange.
         /// </summary>
         private ObservableCollection<ConstraintsEditModel> orConstraint = new ObservableCollection<ConstraintsEditModel>();
 
@@ -487,6 +487,7 @@ namespace Silver.Models.Actions
 
         public ParserParameter()
         {
+            OrConstraint = new ObservableCollection<ConstraintsEditModel>();
         }
     }
 }

@@ -404,11 +404,10 @@ public class Input : BaseEditModel {
         }
     }
     /// <summary>
-    /// This compares the last raw value that was set, not the rebuilt getter value. An object that
-    /// was never loaded or set has a null value here, so the attribute is written.
+    /// This compares the rebuilt getter value, so a type changed through ControlType is written.
     /// </summary>
     [JsonIgnore]
-    public bool ControlTypeOutputSpecified => controlTypeOutput != "TextBox";
+    public bool ControlTypeOutputSpecified => ControlTypeOutput != "TextBox";
         
 
     [JsonIgnore]

@@ -10,6 +10,11 @@ namespace Silver.Models.EditModel
     {
         private ObservableCollection<NavigationParameter> parameter = new ObservableCollection<NavigationParameter>();
 
+        public NavigateUrl()
+        {
+            Parameter = new ObservableCollection<NavigationParameter>();
+        }
+
         private string basePath = "/home";
         private string target = "_self";
         private SilverActionResult toast = new SilverActionResult();
@@ -63,8 +68,12 @@ namespace Silver.Models.EditModel
             get { return parameter; }
             set
             {
-                // Handlers are attached only to items added after assignment; items already in the
-                // assigned collection do not propagate their changes.
+                // Items already in the assigned collection and items added later propagate their
+                // changes.
+                foreach (BaseEditModel item in value)
+                {
+                    item.OnPropertyChanged += (s, e) => PropertyChange();
+                }
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)
@@ -97,7 +106,7 @@ namespace Silver.Models.EditModel
                 parameter.Add(controllerParameter);
                 // Stored as "BusinessEntity:<entity>.<id>"; ParseParameterValues later keeps only
                 // the text after the first dot.
-                parameter.Add(new NavigationParameter { Name = controllerIdParameter.Name, Value = $"BusinessEntity:{  controllerIdParameter.BaseEntityName}.{ controllerIdParameter.Value}" });
+                parameter.Add(new NavigationParameter { Name = ControllerIdParameter.Name, Value = $"BusinessEntity:{  ControllerIdParameter.BaseEntityName}.{ ControllerIdParameter.Value}" });
             }
             foreach (NavigationParameter item in ParameterList)
             {
@@ -199,14 +208,7 @@ namespace Silver.Models.EditModel
         {
             get
             { return target; }
-            set
-            {
-                if (ShouldNotifyChange(target, value))
-                {
-                    PropertyChange();
-                }
-                target = value;
-            }
+            set => SetValue(ref target, value);
         }
     }
 }

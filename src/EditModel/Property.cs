@@ -92,11 +92,8 @@ public class Property : BaseComponentEditModel
         set => SetValue(ref identitySeed, value);
     }
 
-    /// <summary>
-    /// This does not match the XmlSerializer naming pattern, so IdentitySeed is always written. It
-    /// has no JsonIgnore, so it is also emitted as JSON.
-    /// </summary>
-    public bool IdentityIdentitySeed => isIdentity && identitySeed != 10000;
+    [System.Text.Json.Serialization.JsonIgnore]
+    public bool IdentitySeedSpecified => isIdentity && identitySeed != 10000;
 
     [XmlAttribute(AttributeName = "dataType")]
     public string DataType
@@ -280,11 +277,10 @@ public class Property : BaseComponentEditModel
     }
 
     /// <summary>
-    /// This flag follows inputMask, but its name matches no property. Neither InputMask nor
-    /// ValueFormat is ever omitted by it.
+    /// An empty inputMask is left out of the XML.
     /// </summary>
     [System.Text.Json.Serialization.JsonIgnore]
-    public bool FormatSpecified => !string.IsNullOrEmpty(inputMask);
+    public bool InputMaskSpecified => !string.IsNullOrEmpty(inputMask);
 
     [XmlIgnore]
     [System.Text.Json.Serialization.JsonIgnore]

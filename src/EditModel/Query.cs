@@ -70,10 +70,15 @@ public class Where : BaseEditModel {
 [XmlRoot(ElementName="OrderBy")]
 public class OrderBy : BaseEditModel {
     /// <summary>
-    /// OrderBy has no constructor, so this initializer is assigned without the setter. The handler
-    /// and tracker are hooked up only after Appends is assigned.
+    /// Replaced through the setter by the constructor, as in Select and Where, so the handler and
+    /// tracker are hooked up from the start.
     /// </summary>
     private ObservableCollection<Append> appends = new  ObservableCollection<Append>();
+
+    public OrderBy()
+    {
+        Appends = new ObservableCollection<Append>();
+    }
 
     [XmlElement(ElementName="Append")]
     public ObservableCollection<Append> Appends {
@@ -93,8 +98,8 @@ public class OrderBy : BaseEditModel {
     }
 
     /// <summary>
-    /// This is a getter with side effects: every call rebuilds appends, keeping only entries whose
-    /// PropertyName is not blank. For example, entries "Name", " " and null leave just "Name".
+    /// This is a getter with side effects: every call drops the entries whose PropertyName is
+    /// blank. For example, entries "Name", " " and null leave just "Name".
     /// </summary>
     [Newtonsoft.Json.JsonIgnore]
     public bool AppendsSpecified{
@@ -112,9 +117,9 @@ public class OrderBy : BaseEditModel {
                          newOrders.Add(order);
                     }   
                 }
-                // Assigning the field bypasses the setter, so the new collection has no
-                // CollectionChanged handler and no tracker. Later edits to it are not tracked.
-                appends = newOrders;
+                // Only a list that lost entries is replaced, through the setter, so the handler
+                // and tracker stay hooked.
+                if (newOrders.Count != appends.Count) Appends = newOrders;
                 if (appends.Count ==0)
                 {
                     return false; 

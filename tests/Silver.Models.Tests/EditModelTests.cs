@@ -109,6 +109,10 @@ public class EditModelTests
         Assert.True(back.Properties.HasNewColumn);
         property.DbColumnInfo = new DbColumnInfo();
         Assert.False(back.Properties.HasNewColumn);
+
+        var retyped = new Input { ControlTypeOutput = "TextBox" };
+        retyped.ControlType = "Numeric";
+        Assert.Equal("Numeric", FromXml<Input>(ToXml(retyped)).ControlType);
     }
 
     [Fact]
@@ -195,6 +199,32 @@ public class EditModelTests
         triggers.AcceptChanges();
         trigger.Name = "OnSave";
         Assert.True(triggers.IsChanged);
+
+        var orderBy = new OrderBy();
+        orderBy.AcceptChanges();
+        orderBy.Appends.Add(new Append { PropertyName = "Total" });
+        Assert.True(orderBy.IsChanged);
+        ToXml(orderBy);
+        orderBy.AcceptChanges();
+        orderBy.Appends.Add(new Append { PropertyName = "Date" });
+        Assert.True(orderBy.IsChanged);
+
+        var rest = new EditModel.Solution.EOLRestDomains { EOLRest = new() };
+        rest.AcceptChanges();
+        rest.EOLRest.Add(new EditModel.Solution.EOLRest());
+        Assert.True(rest.IsChanged);
+
+        var parameter = new Silver.Models.EditModel.SilverBusinessEntity.Parameter();
+        var url = new Silver.Models.EditModel.SilverBusinessEntity.NavigateUrl { Parameter = new() { parameter } };
+        url.AcceptChanges();
+        parameter.Name = "Id";
+        Assert.True(url.IsChanged);
+
+        var property = new Silver.Models.EditModel.SilverBusinessEntity.Property();
+        string heard = null;
+        property.OnPropertyChanged += (_, _) => heard = property.Name;
+        property.Name = "Total";
+        Assert.Equal("Total", heard);
     }
 
     [Fact]
@@ -315,7 +345,8 @@ public class EditModelTests
         var copy = new CopyActionEditModel { Name = "CopyOrder", Target = "Order" };
         copy.VisibleConstraints.Constraint.Add(new ConstraintEditModel { PropertyName = "Status" });
         copy.NavigateUrl.ControllerParameter = new Navigation.SilverParameter { Name = "Controller", Value = "Orders" };
-        var actions = new CopyActionsEditModel { CopyActions = new() { copy } };
+        var actions = new CopyActionsEditModel();
+        actions.CopyActions.Add(copy);
 
         var back = FromXml<CopyActionsEditModel>(ToXml(actions)).CopyActions.Single();
 
@@ -358,6 +389,12 @@ public class EditModelTests
         url.SetParameteValues();
         Assert.Equal("BusinessEntity:WorkOrder.12345", url.Parameter[1].Value);
         Assert.Equal("/home/workorders?Id=12345&a=b", url.DisplayUrl);
+
+        var withoutId = new EditModel.NavigateUrl();
+        withoutId.Parameter.Add(new NavigationParameter { Name = "Controller", Value = "x.orders" });
+        Assert.Equal("/home/orders?Id=", withoutId.DisplayUrl);
+        withoutId.SetParameteValues();
+        Assert.Equal("ID", withoutId.Parameter[1].Name);
     }
 
     [Fact]
@@ -482,6 +519,9 @@ public class EditModelTests
         Assert.Equal("Status", back.Domain.OleDB.QueryExtensions.Where.Appends.Single().PropertyName);
         Assert.Null(back.Domain.OleDB.QueryExtensions.OrderBy);
         Assert.Empty(new Silver.Models.EditModel.SilverBusinessEntity.Parameters { Append = null }.Append);
+
+        var prints = new Silver.Models.EditModel.SilverBusinessEntity.Prints { Print = new() { new Silver.Models.EditModel.SilverBusinessEntity.Print { Name = "Invoice" } } };
+        Assert.Equal("Invoice", FromXml<Silver.Models.EditModel.SilverBusinessEntity.Prints>(ToXml(prints)).Print.Single().Name);
     }
 
     private static DataRow ColumnRow(string dataType, string nullable = "YES")

@@ -11,13 +11,14 @@ namespace Silver.Models.EditModel.BusinessEntity
     public class Parameters : BaseEditModel
     {
         /// <summary>
-        /// Replaced through the setter by the constructor, so adds are tracked from the start.
+        /// Starts as an empty collection whose handler the constructor attaches, so adds are
+        /// tracked from the start.
         /// </summary>
         private ObservableCollection<Parameter> parameter = new ObservableCollection<Parameter>();
 
         public Parameters()
         {
-            Parameter = new ObservableCollection<Parameter>();
+            parameter.CollectionChanged += Property_CollectionChanged;
         }
 
         [XmlElement(ElementName = "Parameter")]

@@ -11,14 +11,14 @@ namespace Silver.Models.EditModel.BusinessEntity
     public class Validations: BaseEditModel
     {
         /// <summary>
-        /// Replaced through the setter by the constructor, so it is hooked for change tracking from
-        /// the start.
+        /// Starts as an empty collection whose handler the constructor attaches, so it is hooked
+        /// for change tracking from the start.
         /// </summary>
         private ObservableCollection<Validation> validation = new ObservableCollection<Validation>();
 
         public Validations()
         {
-            Validation = new ObservableCollection<Validation>();
+            validation.CollectionChanged += Property_CollectionChanged;
         }
 
         [XmlElement(ElementName = "Validation")]

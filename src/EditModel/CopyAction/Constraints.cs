@@ -7,14 +7,24 @@ namespace Silver.Models.EditModel.CopyAction
     public class Constraints: BaseEditModel
     {
 		private ObservableCollection<Constraint> constraint = new ObservableCollection<Constraint>();
+
+		public Constraints()
+		{
+			Constraint = new ObservableCollection<Constraint>();
+		}
+
 		[XmlElement(ElementName = "Constraint")]
 		public ObservableCollection<Constraint> Constraint
 		{
 			get { return constraint; }
 			set
 			{
-				// Only items added after this setter runs get a change handler; items already in
-				// the assigned collection are not hooked here.
+				// Items already in the assigned collection and items added later get a change
+				// handler.
+				foreach (BaseEditModel model in value)
+				{
+					model.OnPropertyChanged += (s, e) => PropertyChange();
+				}
 				value.CollectionChanged += (x,y) =>
 				{
 					if (y.NewItems?.Count > 0)

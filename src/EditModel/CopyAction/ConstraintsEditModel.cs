@@ -11,9 +11,15 @@ namespace Silver.Models.EditModel.CopyAction
     public class ConstraintsEditModel: BaseEditModel
     {
         /// <summary>
-        /// Initialized at the field so the list is never null, even before the setter runs.
+        /// Initialized at the field so the list is never null, even before the setter runs; the
+        /// constructor subscribes it.
         /// </summary>
         private ObservableCollection<ConstraintEditModel> constraint = new ObservableCollection<ConstraintEditModel>();
+
+        public ConstraintsEditModel()
+        {
+            constraint.CollectionChanged += Property_CollectionChanged;
+        }
         [XmlElement(ElementName = "Constraint")]
         public ObservableCollection<ConstraintEditModel> Constraint
         {

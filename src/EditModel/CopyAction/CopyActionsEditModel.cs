@@ -10,6 +10,11 @@ namespace Silver.Models.EditModel.CopyAction
     [XmlRoot(ElementName = "CopyActions")]
     public class CopyActionsEditModel : BaseEditModel
     {
+        public CopyActionsEditModel()
+        {
+            CopyActions = new ObservableCollection<CopyActionEditModel>();
+        }
+
         [XmlElement(ElementName = "CopyAction")]
         public ObservableCollection<CopyActionEditModel> CopyActions
         {

@@ -27,8 +27,13 @@ namespace Silver.Models.EditModel.CopyAction
             }
         }
         /// <summary>
-        /// The initial list is not subscribed to CollectionChanged until the setter runs.
+        /// The constructor subscribes the initial list to CollectionChanged.
         /// </summary>
         private ObservableCollection<EditModel.CopyAction.Method> methods = new ObservableCollection<Method>();
+
+        public PostMethods()
+        {
+            methods.CollectionChanged += Property_CollectionChanged;
+        }
     }
 }

@@ -27,9 +27,14 @@ namespace Silver.Models.EditModel.CopyAction
             }
         }
         /// <summary>
-        /// The initial list is not subscribed to CollectionChanged, so adds to it are reported only
-        /// after the setter has run once.
+        /// The constructor subscribes the initial list to CollectionChanged, so adds to it are
+        /// reported from the start.
         /// </summary>
         private ObservableCollection<EditModel.CopyAction.Method> methods = new ObservableCollection<Method>();
+
+        public PreMethods()
+        {
+            methods.CollectionChanged += Property_CollectionChanged;
+        }
     }
 }

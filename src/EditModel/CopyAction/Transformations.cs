@@ -27,9 +27,14 @@ namespace Silver.Models.EditModel.CopyAction
             }
         }
         /// <summary>
-        /// Starts non-null but unsubscribed; item changes are tracked only once the setter has
-        /// assigned a list.
+        /// Starts non-null, and the constructor subscribes it, so item changes are tracked from the
+        /// start.
         /// </summary>
         private ObservableCollection<EditModel.CopyAction.Transformation> transformation = new ObservableCollection<Transformation>();
+
+        public Transformations()
+        {
+            transformation.CollectionChanged += Property_CollectionChanged;
+        }
     }
 }

@@ -12,6 +12,11 @@ namespace Silver.Models.EditModel.Lookup
     {
         private ObservableCollection<Append> append = new ObservableCollection<Append>();
 
+        public Where()
+        {
+            Append = new ObservableCollection<Append>();
+        }
+
         [XmlElement(ElementName = "Append")]
         public ObservableCollection<Append> Append
         {
@@ -21,8 +26,12 @@ namespace Silver.Models.EditModel.Lookup
             }
             set
             {
-                // Only collections passed to this setter are watched, and only items added later
-                // are hooked; the default collection and items already present raise nothing.
+                // The collection passed to this setter is watched, and items already present and
+                // items added later are hooked.
+                foreach (BaseEditModel item in value)
+                {
+                    item.OnPropertyChanged += (c, @do) => this.PropertyChange();
+                }
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)

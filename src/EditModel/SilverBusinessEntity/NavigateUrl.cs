@@ -19,7 +19,11 @@ namespace Silver.Models.EditModel.SilverBusinessEntity
             set
             {
                 // Assigning null throws here; the field starts null, so Parameter is null until a
-                // collection is assigned or deserialized.
+                // collection is assigned or deserialized. Items already in it are hooked too.
+                foreach (BaseEditModel item in value)
+                {
+                    item.OnPropertyChanged += (s, e) => PropertyChange();
+                }
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)
@@ -37,6 +41,7 @@ namespace Silver.Models.EditModel.SilverBusinessEntity
 
                 };
                 parameter = value;
+                PropertyChange();
             }
         }
 

@@ -11,12 +11,8 @@ namespace Silver.Models.EditModel.SilverBusinessEntity
     public class Prints : BaseEditModel
     {
 
-        /// <summary>
-        /// The collection is typed as Prints rather than Print, so each Print element is read back
-        /// as a Prints object.
-        /// </summary>
         [XmlElement(ElementName = "Print")]
-        public ObservableCollection<Prints> Print
+        public ObservableCollection<Print> Print
         {
             get => print;
             set
@@ -27,7 +23,7 @@ namespace Silver.Models.EditModel.SilverBusinessEntity
                     print.CollectionChanged -= Property_CollectionChanged;
                 // Assigning null yields an empty collection, so the getter never returns null once
                 // the setter has run.
-                print = value ?? new ObservableCollection<Prints>();
+                print = value ?? new ObservableCollection<Print>();
                 print.CollectionChanged +=  Property_CollectionChanged;
                 AttachTrackerToCollection(print);
                 MarkChanged();
@@ -36,6 +32,6 @@ namespace Silver.Models.EditModel.SilverBusinessEntity
         /// <summary>
         /// Starts out null; until the setter runs, the getter returns null.
         /// </summary>
-        private ObservableCollection<EditModel.SilverBusinessEntity.Prints> print;
+        private ObservableCollection<EditModel.SilverBusinessEntity.Print> print;
     }
 }

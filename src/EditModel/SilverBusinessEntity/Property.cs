@@ -22,14 +22,7 @@ public class Property : BaseEditModel
         {
             return name;
         }
-        set
-        {
-            // The notification runs while the field still holds the old value, and the field is
-            // then assigned whether or not a change was reported.
-            if(ShouldNotifyChange( name, value))
-                PropertyChange();
-            name = value;
-        }
+        set => SetValue(ref name, value);
     }
 
     /// <remarks/>

@@ -11,19 +11,14 @@ namespace Silver.Models.EditModel.Solution
     {
     
         /// <summary>
-        /// Unlike the other collection wrappers, this setter does not subscribe to
-        /// CollectionChanged, so adding or removing items is not reported; only replacing the whole
-        /// list is.
+        /// Like the other collection wrappers, adding or removing items is reported, as is
+        /// replacing the whole list; a null value becomes an empty list.
         /// </summary>
         [XmlElement(ElementName = "EOLRest")]
         public ObservableCollection<EOLRest> EOLRest
         {
             get => eolRest;  
-            set
-            {
-                eolRest = value;
-                PropertyChange();
-            }
+            set => SetObservableCollection(ref eolRest, value, Property_CollectionChanged);
         }
 
         /// <summary>

@@ -11,10 +11,15 @@ namespace Silver.Models.EditModel.Solution
     public class SolutionVariables : Silver.Models.EditModel.BaseComponentEditModel
     {
         /// <summary>
-        /// Assigned to the field directly, so no collection handler is attached until the setter
-        /// runs.
+        /// Assigned to the field directly; the constructor attaches its collection handler.
         /// </summary>
         private ObservableCollection<SolutionVariable> variables = new ObservableCollection<SolutionVariable>();
+
+        public SolutionVariables()
+        {
+            this.variables.CollectionChanged += Property_CollectionChanged;
+        }
+
         [XmlElement(ElementName = "SolutionVariable")]
         public ObservableCollection<SolutionVariable> Variables
         {
