@@ -112,13 +112,14 @@ public class DbColumnInfo
     }
 
     /// <summary>
-    /// The key check uses silverDataType, but every lookup and return after it uses DATA_TYPE.
+    /// Maps the given type when it is a known key; otherwise, as for a null type, it falls back
+    /// to the column's own DATA_TYPE.
     /// </summary>
     public string GetDatabaseDataType(string? silverDataType)
     {
-        if (SilverOptions.DataTypeOptions.ContainsKey(silverDataType))
+        if (silverDataType != null && SilverOptions.DataTypeOptions.ContainsKey(silverDataType))
         {
-            return SilverOptions.DataTypeOptions[DATA_TYPE];
+            return SilverOptions.DataTypeOptions[silverDataType];
         }
         else if (SilverOptions.DataTypeOptions.ContainsValue(DATA_TYPE))
         {

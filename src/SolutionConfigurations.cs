@@ -120,10 +120,7 @@ public class SolutionConfigurations : BaseEditModel
     public BuildingEditModel Building
     {
         get => building;
-        // The field is assigned before SetValue, so SetValue is handed a field that already holds
-        // the new value.
         set {
-            building = value;
             SetValue(ref building, value);
         }
     }

@@ -34,16 +34,14 @@ namespace Silver.Models.Actions
         public SilverParameter Path
         {
             get { return path; }
-            // The field is set before SetValue is called, so SetValue sees a value that is already
-            // equal.
-            set { path = value;SetValue(ref path, value); }
+            set { SetValue(ref path, value); }
         }
         private SilverParameters files;
         [UsesVariableName]
         public SilverParameters Files
         {
             get { return files; }
-            set { files = value;SetValue(ref files, value); }
+            set { SetValue(ref files, value); }
         }
 
         public string FileType { get; set; }

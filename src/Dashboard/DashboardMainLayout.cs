@@ -137,8 +137,12 @@ namespace Silver.Models.Dashboard
             }
             set
             {
-                // Only items added after assignment are subscribed; panels already in a collection
-                // passed in are not watched, and removed panels keep their handler.
+                // Panels already in a collection passed in and items added later are subscribed;
+                // removed panels keep their handler.
+                foreach (BaseEditModel p in value)
+                {
+                    p.OnPropertyChanged += (c, s) => { PropertyChange(); };
+                }
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems?.Count > 0)

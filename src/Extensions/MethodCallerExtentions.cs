@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Silver.Models.Actions;
+using System.Collections.Concurrent;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -7,6 +8,12 @@ namespace Silver.Models.Extensions
 {
     public static class MethodCallerExtentions
     {
+        /// <summary>
+        /// A serializer built with overrides is not cached by the framework and each one loads a
+        /// new assembly, so one is kept per type and root name.
+        /// </summary>
+        private static readonly ConcurrentDictionary<(Type, string), XmlSerializer> Serializers = new();
+
         public static MethodCallerAction TryGetMethodAction(this XmlNode node, string nodeName)
         {
             var mn = node.SelectSingleNode(nodeName);
@@ -21,7 +28,7 @@ namespace Silver.Models.Extensions
                     XmlRoot = new XmlRootAttribute(nodeName) { Namespace = "" },
                 };
                 xOver.Add(typeof(MethodCallerAction), root);
-                var method = new XmlSerializer(typeof(MethodCallerAction), xOver);
+                var method = Serializers.GetOrAdd((typeof(MethodCallerAction), nodeName), _ => new XmlSerializer(typeof(MethodCallerAction), xOver));
                 return (MethodCallerAction)method.Deserialize(new XmlNodeReader(mn));
             }
             // Returns null when no node matches nodeName.
@@ -44,7 +51,7 @@ namespace Silver.Models.Extensions
                     };
                     xOver.Add(typeof(T), root);
                 }
-                var method = new XmlSerializer(typeof(T), xOver);
+                var method = Serializers.GetOrAdd((typeof(T), nodeName), _ => new XmlSerializer(typeof(T), xOver));
                 return (T)method.Deserialize(new XmlNodeReader(mn));
             }
             // A missing node gives default(T): null for reference types, zero or empty for value

@@ -29,8 +29,12 @@ public class SilverParameters: BaseEditModel
         }
         set
         {
-            // Handlers are attached only to items added after this collection is assigned, so
-            // items already inside it never report their edits; a null value throws here.
+            // Items already inside the assigned collection and items added later report their
+            // edits; a null value throws here.
+            foreach (BaseEditModel i in value!)
+            {
+                i.OnPropertyChanged += (@as, ff) => PropertyChange();
+            }
             value!.CollectionChanged += (x, y) =>
             {
                 if(y.NewItems!=null&&y.NewItems.Count>0)

@@ -15,7 +15,7 @@ public class Sizing : BaseEditModel
 {
     private decimal value;
     [JsonIgnore]
-    public bool HasActiveSize => value > 0 || type == "auto";
+    public bool HasActiveSize => value != 0 || type == "auto";
 
     [XmlAttribute(AttributeName = "value")]
     public decimal Value { get => value; set { this.value = value; PropertyChange(); } }

@@ -23,9 +23,12 @@ namespace Silver.Models.Template
             get { return businessEntityCards; }
             set
             {
-                // Only items added after this collection is assigned get a handler, so items
-                // already in the collection are not watched. Assigning the same collection twice
-                // adds a second handler.
+                // Items already in the collection and items added after it is assigned get a
+                // handler. Assigning the same collection twice adds a second handler.
+                foreach (BaseEditModel item in value)
+                {
+                    item.OnPropertyChanged += (s, e) => PropertyChange();
+                }
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems?.Count > 0)

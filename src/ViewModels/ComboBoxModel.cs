@@ -42,6 +42,7 @@ namespace Silver.Models.ViewModels
         }
         public ComboBoxModel(string text, object value, string? groupBy = null)
         {
+            Id = Guid.NewGuid();
             Text = text;
             GroupBy = groupBy;
             // value must not be null, because GetType on null throws before any field is set.

@@ -20,10 +20,11 @@ public class SilverComboBoxModel
         AdditionalData = additionalData;
     }
     /// <summary>
-    /// This overload never assigns Id, so it stays Guid.Empty, and a null value throws on GetType.
+    /// A null value throws on GetType.
     /// </summary>
     public SilverComboBoxModel(string text, object value, string groupBy = null)
     {
+        Id = Guid.NewGuid();
         Text = text;
         GroupBy = groupBy;
         switch (Type.GetTypeCode(value.GetType()))

@@ -362,6 +362,12 @@ public class ActionFlowTests
         Assert.Equal(("Check", "m1", true, true), (caller.MethodName, caller.MethodId, caller.IsActive, caller.WaitForCompletion));
         Assert.Null(doc.DocumentElement.TryGetMethodAction("Missing"));
         Assert.Equal("m1", doc.DocumentElement.TryParse<MethodCallerAction>("Visible").MethodId);
+        static int GeneratedSerializers() => AppDomain.CurrentDomain.GetAssemblies()
+            .Count(a => a.IsDynamic && a.GetTypes().Any(t => t.Name == "MethodCallerActionSerializer"));
+        var generated = GeneratedSerializers();
+        doc.DocumentElement.TryGetMethodAction("Visible");
+        doc.DocumentElement.TryParse<MethodCallerAction>("Visible");
+        Assert.Equal(generated, GeneratedSerializers());
 
         Assert.Contains("DataParserAction", ToXml(new DataParserAction { Name = "P" }));
 

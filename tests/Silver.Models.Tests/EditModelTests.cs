@@ -424,6 +424,7 @@ public class EditModelTests
         Assert.Equal(new[] { "Default", "IconAsBoolean" }, BusinessEntityModel.Label.GetLabelViewTypes(true).Select(x => x.StringValue));
         Assert.Equal(SilverOptions.DataTypeOptions.Count, SilverComboBoxModel.GetListOfTypes().Count());
         Assert.Contains(ComboBoxModel.GetListOfTypes(), x => x.Text == "bit" && (string)x.Value == "boolean");
+        Assert.NotEqual(new ComboBoxModel("Yes", true).Id, new ComboBoxModel("No", false).Id);
         Assert.Equal("col-4", UiStyleBase.GetColumns.Single(x => x.Text == "3 Column").StringValue);
         Assert.Contains(Sizing.GetGridSizeTypes, x => x.StringValue == "fr");
         Assert.DoesNotContain(Sizing.GetSizeTypes, x => x.StringValue == "fr");
@@ -480,6 +481,10 @@ public class EditModelTests
         back.DynamicMenus = new SilverMenus.SilverDynamicMenus();
         Assert.True(tracker.HasChanges);
         Assert.Same(tracker, back.DynamicMenus.ChangeTracker);
+
+        configurations.AcceptChanges();
+        configurations.Building = back;
+        Assert.True(configurations.IsChanged);
     }
 
     [Fact]
@@ -549,7 +554,10 @@ public class EditModelTests
         Assert.True(column.IsKey && column.IsPrimary && column.IS_NULLABLE);
         Assert.Equal((10, (int?)null, (int?)1, (int?)null), (column.NUMERIC_PRECISION.Value, column.SEED_VALUE, column.ORDINAL_POSITION, column.CHARACTER_MAXIMUM_LENGTH));
         Assert.Equal("boolean", column.GetSilverDataType());
-        Assert.Equal("boolean", column.GetDatabaseDataType("int"));
+        Assert.Equal("int", column.GetDatabaseDataType("int"));
+        var text = new DbColumnInfo(ColumnRow("nvarchar"), null);
+        Assert.Equal("int", text.GetDatabaseDataType("int"));
+        Assert.Equal("string", text.GetDatabaseDataType(null));
         Assert.Equal("string", new DbColumnInfo(ColumnRow("nvarchar"), null).GetSilverDataType());
         Assert.Equal("boolean", new DbColumnInfo(ColumnRow("boolean"), null).GetSilverDataType());
         Assert.Null(new DbColumnInfo(ColumnRow("geography", "yes"), null).GetSilverDataType());

@@ -35,6 +35,11 @@ public class UiModelTests
         Assert.Equal("color:red;font-weight:700;width:50%;margin:4px;padding-left:2px;", style.GetStyleString(includeBorder: false));
         Assert.Equal("", new UiStyleBase().GetStyleString(false));
 
+        var pulled = new UiStyleBase();
+        pulled.Margin.Top.Value = -8;
+        Assert.Equal("margin-top:-8px;", pulled.GetStyleString(false));
+        Assert.True(pulled.Margin.HasActiveValue);
+
         var borders = new Bordering();
         borders.All.BorderStyle = "solid";
         borders.Top.Value = 2;
@@ -114,6 +119,11 @@ public class UiModelTests
         layout.AcceptChanges();
         panel.PropertyChanged();
         Assert.True(layout.IsChanged);
+
+        var loaded = new DashboardMainLayout { Panels = new() { copy } };
+        loaded.AcceptChanges();
+        copy.PropertyChanged();
+        Assert.True(loaded.IsChanged);
     }
 
     private static AuthorizationProfile ValidOAuthProfile() => new()

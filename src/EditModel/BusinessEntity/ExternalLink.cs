@@ -49,9 +49,6 @@ namespace Silver.Models.EditModel.BusinessEntity
             get => lookUpList;
             set
             {
-                // The field is assigned before SetValue runs, so SetValue is handed a field that
-                // already equals value. Any equality check inside it can then see no change.
-                lookUpList = value;
                 this.SetValue(ref lookUpList, value);
             }
         }

@@ -273,7 +273,7 @@ namespace Silver.Models.EditModel.BusinessEntity
             set => SetValue(ref list, value);
         }
         [XmlElement(ElementName = "Order")]
-        public Order Order { get => order; set { order = value; SetValue(ref order, value); } }
+        public Order Order { get => order; set { SetValue(ref order, value); } }
 
         [XmlElement(ElementName = "Validators")]
         public Validators Validators
@@ -286,7 +286,7 @@ namespace Silver.Models.EditModel.BusinessEntity
                     SetValue(ref validators, new Validators());
                 return validators;
             }
-            set { validators = value; SetValue(ref validators, value); }
+            set { SetValue(ref validators, value); }
         }
         /// <summary>
         /// XmlSerializer reads this XxxSpecified pattern to decide whether to write Validators; it
@@ -304,7 +304,7 @@ namespace Silver.Models.EditModel.BusinessEntity
                     SetValue(ref source, new Source());
                 return source;
             }
-            set { source = value; SetValue(ref source, value); }
+            set { SetValue(ref source, value); }
         }
         /// <summary>
         /// Checks the field, not the property, so an empty lazily created Source is left out of the
@@ -314,9 +314,9 @@ namespace Silver.Models.EditModel.BusinessEntity
         public bool SourceSpecified => source != null && source.ShouldSerializ();
 
         [XmlElement(ElementName = "Domain")]
-        public Domain Domain { get => domain; set { domain = value; SetValue(ref domain, value); } }
+        public Domain Domain { get => domain; set { SetValue(ref domain, value); } }
         [XmlElement(ElementName = "ExternalLinks")]
-        public ExternalLinks ExternalLinks { get => externalLinks; set { externalLinks = value; SetValue(ref externalLinks, value); } }
+        public ExternalLinks ExternalLinks { get => externalLinks; set { SetValue(ref externalLinks, value); } }
 
         [XmlAttribute(AttributeName = "basementDomain")]
         [DisplayName("REFERENCE BASEMENT DOMAIN")]

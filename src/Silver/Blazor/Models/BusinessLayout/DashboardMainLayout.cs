@@ -133,8 +133,10 @@ public class DashboardMainLayout : BaseEditModel
         get => panels;
         set
         {
-            // Only items added after assignment are hooked; items already in the assigned
-            // collection, and items later removed, keep their prior state.
+            // Items already in the assigned collection and items added later are hooked; items
+            // later removed keep their prior state.
+            foreach (var gpPanel in value.OfType<BaseEditModel>())
+                gpPanel.OnPropertyChanged += (_, _) => { PropertyChange(); };
             value.CollectionChanged += (x, y) =>
             {
                 if (y.NewItems?.Count > 0)
