@@ -17,10 +17,7 @@ namespace Silver.Models.Actions
             {
                 // Items already in the new collection and later additions are handled. Removing or
                 // replacing items adds no new handler.
-                foreach (BaseEditModel item in value)
-                {
-                    item.OnPropertyChanged += (s, e) => PropertyChange();
-                }
+                ForwardItemChanges(value);
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems?.Count > 0)

@@ -139,10 +139,7 @@ namespace Silver.Models.Dashboard
             {
                 // Panels already in a collection passed in and items added later are subscribed;
                 // removed panels keep their handler.
-                foreach (BaseEditModel p in value)
-                {
-                    p.OnPropertyChanged += (c, s) => { PropertyChange(); };
-                }
+                ForwardItemChanges(value);
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems?.Count > 0)

@@ -368,6 +368,17 @@ public class BaseEditModel : IBaseEditModel
         }
     }
 
+    /// <summary>
+    /// Reports each model item's own changes as a change of this model.
+    /// </summary>
+    protected void ForwardItemChanges(IEnumerable items)
+    {
+        foreach (BaseEditModel item in items)
+        {
+            item.OnPropertyChanged += (s, e) => PropertyChange();
+        }
+    }
+
     public void Property_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
     {
         AttachNewItemsFromCollectionChangedEvent(e);

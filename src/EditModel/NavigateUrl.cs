@@ -70,10 +70,7 @@ namespace Silver.Models.EditModel
             {
                 // Items already in the assigned collection and items added later propagate their
                 // changes.
-                foreach (BaseEditModel item in value)
-                {
-                    item.OnPropertyChanged += (s, e) => PropertyChange();
-                }
+                ForwardItemChanges(value);
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)

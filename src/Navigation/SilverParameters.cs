@@ -31,10 +31,7 @@ public class SilverParameters: BaseEditModel
         {
             // Items already inside the assigned collection and items added later report their
             // edits; a null value throws here.
-            foreach (BaseEditModel i in value!)
-            {
-                i.OnPropertyChanged += (@as, ff) => PropertyChange();
-            }
+            ForwardItemChanges(value!);
             value!.CollectionChanged += (x, y) =>
             {
                 if(y.NewItems!=null&&y.NewItems.Count>0)

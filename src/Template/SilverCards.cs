@@ -25,10 +25,7 @@ namespace Silver.Models.Template
             {
                 // Items already in the collection and items added after it is assigned get a
                 // handler. Assigning the same collection twice adds a second handler.
-                foreach (BaseEditModel item in value)
-                {
-                    item.OnPropertyChanged += (s, e) => PropertyChange();
-                }
+                ForwardItemChanges(value);
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems?.Count > 0)

@@ -28,10 +28,7 @@ namespace Silver.Models.EditModel.BusinessEntity
                 }
                 // Triggers already in the collection and those added later are hooked to raise a
                 // change of Triggers.
-                foreach (BaseEditModel item in value)
-                {
-                    item.OnPropertyChanged += (c, @do) => this.PropertyChange();
-                }
+                ForwardItemChanges(value);
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)

@@ -21,10 +21,7 @@ namespace Silver.Models.EditModel.CopyAction
 			{
 				// Items already in the assigned collection and items added later get a change
 				// handler.
-				foreach (BaseEditModel model in value)
-				{
-					model.OnPropertyChanged += (s, e) => PropertyChange();
-				}
+				ForwardItemChanges(value);
 				value.CollectionChanged += (x,y) =>
 				{
 					if (y.NewItems?.Count > 0)

@@ -28,10 +28,7 @@ namespace Silver.Models.EditModel.Lookup
             {
                 // The collection passed to this setter is watched, and items already present and
                 // items added later are hooked.
-                foreach (BaseEditModel item in value)
-                {
-                    item.OnPropertyChanged += (c, @do) => this.PropertyChange();
-                }
+                ForwardItemChanges(value);
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)

@@ -20,10 +20,7 @@ namespace Silver.Models.EditModel.SilverBusinessEntity
             {
                 // Assigning null throws here; the field starts null, so Parameter is null until a
                 // collection is assigned or deserialized. Items already in it are hooked too.
-                foreach (BaseEditModel item in value)
-                {
-                    item.OnPropertyChanged += (s, e) => PropertyChange();
-                }
+                ForwardItemChanges(value);
                 value.CollectionChanged += (x, y) =>
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)

@@ -135,8 +135,7 @@ public class DashboardMainLayout : BaseEditModel
         {
             // Items already in the assigned collection and items added later are hooked; items
             // later removed keep their prior state.
-            foreach (var gpPanel in value.OfType<BaseEditModel>())
-                gpPanel.OnPropertyChanged += (_, _) => { PropertyChange(); };
+            ForwardItemChanges(value.OfType<BaseEditModel>());
             value.CollectionChanged += (x, y) =>
             {
                 if (y.NewItems?.Count > 0)
