@@ -6,9 +6,5 @@ namespace Silver.Models.Actions
     public class ActionLogs
     {
         public IAction action { get; set; }
-
-        private void UserAction()
-        {
-        }
     }
 }

@@ -6,7 +6,6 @@ namespace Silver.Models.Actions
     {
         public ActionVariable(IAction action, string name, object variable, ActionVariableTypes type)
         {
-            this.SourceActionID = action.ActionId;
             Name = name;
             Variable = variable;
             this.Type = type;
@@ -18,17 +17,17 @@ namespace Silver.Models.Actions
         /// Builds a runtime variable from its meta and prefixes the name, for example prefix Local
         /// and name Total give "Local:Total". Type.Value throws if the meta has no type.
         /// </summary>
-        public ActionVariable(IAction action, ActionVariableMeta ipm, string prefix)
+        public ActionVariable(IAction action, ActionVariableMeta meta, string prefix)
         {
-            Name = prefix + ":" + ipm.Name;
-            FileType = ipm.FileType;
-            SourceAction = ipm.SourceAction;
-            ID = ipm.ID;
-            Type = ipm.Type.Value;
-            SourceActionID = ipm.SourceActionId;
-            ParameterID = ipm.ParameterId;
+            Name = prefix + ":" + meta.Name;
+            FileType = meta.FileType;
+            SourceAction = meta.SourceAction;
+            ID = meta.ID;
+            Type = meta.Type.Value;
+            SourceActionID = meta.SourceActionId;
+            ParameterID = meta.ParameterId;
 
-            LocalName = ipm.LocalName;
+            LocalName = meta.LocalName;
         }
 
         public ActionVariable()

@@ -14,8 +14,7 @@ namespace Silver.Models.Actions
 
         public override List<ActionVariableMeta> GetLocalVariables()
         {
-            var variables = base.GetLocalVariables();
-            return variables;
+            return base.GetLocalVariables();
         }
 
         /// <summary>

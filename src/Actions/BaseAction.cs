@@ -138,12 +138,12 @@ namespace Silver.Models.Actions
                 {
                     if (action != null)
                     {
-                        ((INodeGraph)action).Parent = null;
+                        action.Parent = null;
                     }
                 }
                 else
                 {
-                    ((INodeGraph)value).Parent = this;
+                    value.Parent = this;
                 }
                 action = value;
             }
@@ -160,7 +160,7 @@ namespace Silver.Models.Actions
         [JsonIgnore]
         public INodeGraph ChildGraph
         {
-            get { return (INodeGraph)Action; }
+            get { return Action; }
         }
 
         [JsonIgnore]
@@ -282,21 +282,18 @@ namespace Silver.Models.Actions
 
         public List<ActionVariable> GetAllVariables()
         {
-            var retVal = LocalVariables.Concat(OutgoingVariables).Concat(OutgoingCascadedVariables).Concat(OutgoingIndexVariabels).ToList();
-            return retVal;
+            return LocalVariables.Concat(OutgoingVariables).Concat(OutgoingCascadedVariables).Concat(OutgoingIndexVariabels).ToList();
         }
 
         public List<ActionVariableMeta> GetAllOutGoingVariablesMetas()
         {
-            var retVal = OutgoingVariablesMeta.Concat(OutgoingCascadedVariablesMeta).Concat(OutgoingIndexVariablesMeta).ToList();
-            return retVal;
+            return OutgoingVariablesMeta.Concat(OutgoingCascadedVariablesMeta).Concat(OutgoingIndexVariablesMeta).ToList();
         }
 
 
         public List<ActionVariable> GetIncomingVariables()
         {
-            var retVal = IncomingIndexVariables.Concat(IncomingVariable).Concat(IncomingCascadedVariables).ToList();
-            return retVal;
+            return IncomingIndexVariables.Concat(IncomingVariable).Concat(IncomingCascadedVariables).ToList();
         }
 
         /// <summary>
@@ -305,8 +302,7 @@ namespace Silver.Models.Actions
         /// </summary>
         public void UpdateVariable(string variableID, object value)
         {
-            var retVal = GetIncomingVariables();
-            var selectedVariable = retVal.FirstOrDefault(x => x.ID == variableID);
+            var selectedVariable = GetIncomingVariables().FirstOrDefault(x => x.ID == variableID);
             if (selectedVariable is not null)
             {
                 selectedVariable.Variable = value;
@@ -436,8 +432,7 @@ namespace Silver.Models.Actions
             {
                 if (doubleExitAction.SecondAction != null)
                 {
-                    var node = doubleExitAction.SecondAction as INodeGraph;
-                    return node.IsChildInChain(childNode);
+                    return doubleExitAction.SecondAction.IsChildInChain(childNode);
                 }
             }
             return false;
@@ -490,8 +485,7 @@ namespace Silver.Models.Actions
             {
                 loops.Add(loopAction);
             }
-            var parent = Parent as IAction;
-            parent.GetLoopsInChain(ref loops);
+            (Parent as IAction).GetLoopsInChain(ref loops);
         }
 
         public IAction GetActionById(string actionID)
@@ -547,11 +541,11 @@ namespace Silver.Models.Actions
         {
             if (Action is not null)
             {
-                correctChildPosition(Action as INodeGraph, ref correctedChildNodes);
+                correctChildPosition(Action, ref correctedChildNodes);
             }
             if (this is IDoubleExitAction doubleExitAction && doubleExitAction.SecondAction != null)
             {
-                correctChildPosition(doubleExitAction.SecondAction as INodeGraph, ref correctedChildNodes);
+                correctChildPosition(doubleExitAction.SecondAction, ref correctedChildNodes);
             }
         }
 
@@ -565,7 +559,7 @@ namespace Silver.Models.Actions
             if (parameter == null) return;
             variableName = variableName.Replace("$$", "");
             var searchPattern = $"$${variableName}.";
-            var searchPattern1 = $"$${variableName}$$";
+            var closedSearchPattern = $"$${variableName}$$";
             if (parameter.Value != null)
             {
                 if (parameter.Value.Contains(searchPattern))
@@ -578,10 +572,10 @@ namespace Silver.Models.Actions
                         VariableValue = parameter.Value
                     });
                 }
-                else if (parameter.Value.Contains(searchPattern1))
+                else if (parameter.Value.Contains(closedSearchPattern))
                 {
                     // The "$$name$$" form is renamed to "newName$$".
-                    if (newVariableName != null) parameter.Value = parameter.Value.Replace(searchPattern1, newVariableName + "$$");
+                    if (newVariableName != null) parameter.Value = parameter.Value.Replace(closedSearchPattern, newVariableName + "$$");
                     listInUsed.Add(new VariableInUseLog()
                     {
                         Action = this,
@@ -627,13 +621,13 @@ namespace Silver.Models.Actions
             Position = new GraphPosition() { Top = top.ToString() + "px", Left = left.ToString() + "px", Position = "absolute" };
             if (Action != null)
             {
-                ((INodeGraph)Action).SetChildPosition(top, left + leftSpace);
+                Action.SetChildPosition(top, left + leftSpace);
             }
             if (this is IDoubleExitAction doubleExitAction)
             {
                 if (doubleExitAction.SecondAction != null)
                 {
-                    ((INodeGraph)doubleExitAction.SecondAction).SetChildPosition(top + topSpace, left + leftSpace);
+                    doubleExitAction.SecondAction.SetChildPosition(top + topSpace, left + leftSpace);
                 }
             }
         }
@@ -737,12 +731,9 @@ namespace Silver.Models.Actions
         public virtual List<VariableInUseLog> VariableIsInUse(ActionVariableMeta avm)
         {
 
-            List<VariableInUseLog> retVal = new List<VariableInUseLog>();
             // Name matches are listed before ID matches; one place can appear twice when it
             // matches both.
-            retVal = VariableNameIsInUse(avm.VariableName).Concat(VariableIdInUse(avm.ID)).ToList();
-
-            return retVal;
+            return VariableNameIsInUse(avm.VariableName).Concat(VariableIdInUse(avm.ID)).ToList();
         }
 
         public virtual List<VariableInUseLog> VariableNameIsInUse(string variableName, string newVariableName = null)

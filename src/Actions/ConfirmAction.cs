@@ -1,5 +1,4 @@
 using Silver.Core;
-using Silver.Models.Actions.Graph;
 using Silver.Models.EditModel;
 using Silver.Models.SilverModels;
 
@@ -18,17 +17,16 @@ namespace Silver.Models.Actions
         {
             get => secondAction;
             // Keeps the graph parent links in step with this slot. A new child gets this action as
-            // its Parent, and clearing the slot detaches the old child. Both casts throw if the
-            // action does not implement INodeGraph.
+            // its Parent, and clearing the slot detaches the old child.
             set
             {
                 if (value == null)
                 {
                     // Replacing one child with another does not reset the old child's Parent. Only
                     // assigning null does.
-                    if (secondAction != null) ((INodeGraph)secondAction).Parent = null;
+                    if (secondAction != null) secondAction.Parent = null;
                 }
-                else ((INodeGraph)value).Parent = this;
+                else value.Parent = this;
                 secondAction = value;
             }
         }

@@ -72,11 +72,11 @@ namespace Silver.Models.Actions
             base.SetName(newName);
             foreach (var outgoingVariable in OutgoingVariablesMeta.Where(x => x.Variable.StartsWith("BusinessEntity")))
             {
-                outgoingVariable.SourceAction = $"{Name}" + ":" + $"{TargetName}";
+                outgoingVariable.SourceAction = $"{Name}:{TargetName}";
             }
             foreach (var outgoingCasscadedVariable in OutgoingCascadedVariablesMeta.Where(x => x.Variable.StartsWith("BusinessEntity")))
             {
-                outgoingCasscadedVariable.SourceAction = $"{Name}" + ":" + $"{TargetName}";
+                outgoingCasscadedVariable.SourceAction = $"{Name}:{TargetName}";
             }
         }
         /// <summary>
@@ -84,7 +84,7 @@ namespace Silver.Models.Actions
         /// </summary>
         public override void CleanLocalVariables()
         {
-            base.CleanLocalVariables();;
+            base.CleanLocalVariables();
             foreach (var property in CreateParameters.Parameters)
             {
                 property.Result = null;

@@ -49,11 +49,11 @@ namespace Silver.Models.Actions
             // "Name:TargetName", which needs Name to be updated by base.SetName first.
             foreach (var outgoingVariable in OutgoingVariablesMeta.Where(x => x.Variable.StartsWith("BusinessEntity")))
             {
-                outgoingVariable.SourceAction = $"{Name}" + ":" + $"{TargetName}";
+                outgoingVariable.SourceAction = $"{Name}:{TargetName}";
             }
             foreach (var outgoingCasscadedVariable in OutgoingCascadedVariablesMeta.Where(x => x.Variable.StartsWith("BusinessEntity")))
             {
-                outgoingCasscadedVariable.SourceAction = $"{Name}" + ":" + $"{TargetName}";
+                outgoingCasscadedVariable.SourceAction = $"{Name}:{TargetName}";
             }
         }
         public override List<VariableInUseLog> BusinessEntityInUse(string businessEntityName)

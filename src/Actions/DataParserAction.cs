@@ -303,23 +303,22 @@ namespace Silver.Models.Actions
             // Constraints with a null property value are skipped, so Contains is never called on
             // null.
             var constraints = ParseParameters.SelectMany(x => x.OrConstraint.SelectMany(c => c.Constraint)).Where(x => x.PropertyParameter.Value != null && x.PropertyParameter.Value.Contains(variableName));
-            foreach (var osParameter in constraints)
+            foreach (var constraint in constraints)
             {
                 if (newVariableName != null)
-                    osParameter.PropertyParameter.Value = osParameter.PropertyParameter.Value.Replace(variableName, newVariableName);
+                    constraint.PropertyParameter.Value = constraint.PropertyParameter.Value.Replace(variableName, newVariableName);
                 // The log records the value after any replacement, so a rename shows the new text.
-                retval.Add(new VariableInUseLog { Action = this, PropertyName = nameof(osParameter.PropertyParameter), VariableValue = osParameter.PropertyParameter.Value });
+                retval.Add(new VariableInUseLog { Action = this, PropertyName = nameof(constraint.PropertyParameter), VariableValue = constraint.PropertyParameter.Value });
             }
             constraints = ParseParameters.SelectMany(x => x.OrConstraint.SelectMany(c => c.Constraint)).Where(x => x.PropertyValueParameter.Value != null && x.PropertyValueParameter.Value.Contains(variableName));
-            foreach (var osParameter in constraints)
+            foreach (var constraint in constraints)
             {
                 if (newVariableName != null)
-                    osParameter.PropertyValueParameter.Value = osParameter.PropertyValueParameter.Value.Replace(variableName, newVariableName);
-                retval.Add(new VariableInUseLog { Action = this, PropertyName = nameof(osParameter.PropertyValueParameter), VariableValue = osParameter.PropertyValueParameter.Value });
+                    constraint.PropertyValueParameter.Value = constraint.PropertyValueParameter.Value.Replace(variableName, newVariableName);
+                retval.Add(new VariableInUseLog { Action = this, PropertyName = nameof(constraint.PropertyValueParameter), VariableValue = constraint.PropertyValueParameter.Value });
             }
 
-            var tempVar = base.VariableNameIsInUse(variableName, newVariableName);
-            retval.AddRange(tempVar);
+            retval.AddRange(base.VariableNameIsInUse(variableName, newVariableName));
 
             return retval;
         }

@@ -85,8 +85,7 @@ public class DeleteEntityAction : BaseAction, IEntityAction, ICancelOnErrorActio
             retval.Add(new VariableInUseLog { Action = this, PropertyName = nameof(TargetIdentifier), VariableValue = TargetIdentifier.Value });
         }
 
-        var tempVar = base.VariableNameIsInUse(variableName, newVariableName);
-        retval.AddRange(tempVar);
+        retval.AddRange(base.VariableNameIsInUse(variableName, newVariableName));
         return retval;
     }
 }

@@ -7,7 +7,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using System.Runtime.Intrinsics.X86;
 using System.Text.Json.Serialization;
 using System.Xml.Serialization;
 

@@ -1,5 +1,4 @@
 using Silver.Core;
-using Silver.Models.Actions.Graph;
 using Silver.Models.EditModel;
 using Silver.Models.EditModel.CopyAction;
 using Silver.Models.SilverModels;
@@ -43,9 +42,9 @@ public class IfAction : BaseAction, IDoubleExitAction, IAction, IBaseEditModel, 
 
     /// <summary>
     /// Keeps the graph's Parent links in step: a new exit gets this step as parent, and a removed
-    /// one has its parent cleared. The cast requires every exit to implement INodeGraph.
+    /// one has its parent cleared.
     /// </summary>
-    public IAction SecondAction { get => secondAction; set { if (value == null) { if (secondAction != null) { ((INodeGraph)secondAction).Parent = null; } } else { ((INodeGraph)value).Parent = this; } secondAction = value; } }
+    public IAction SecondAction { get => secondAction; set { if (value == null) { if (secondAction != null) { secondAction.Parent = null; } } else { value.Parent = this; } secondAction = value; } }
 
     /// <summary>
     /// Each entry is one ConstraintsEditModel, and the entries are joined with OR.
@@ -68,7 +67,7 @@ public class IfAction : BaseAction, IDoubleExitAction, IAction, IBaseEditModel, 
 
     }
 
-    public IAction ThirdAction { get => thirdAction; set { if (value == null) { if (thirdAction != null) { ((INodeGraph)thirdAction).Parent = null; } } else { ((INodeGraph)value).Parent = this; } thirdAction = value; } }
+    public IAction ThirdAction { get => thirdAction; set { if (value == null) { if (thirdAction != null) { thirdAction.Parent = null; } } else { value.Parent = this; } thirdAction = value; } }
 
     public bool PostSetupBreakpoint { get; set; }
     public bool Result { get; set; }

@@ -153,9 +153,9 @@ namespace Silver.Models.Actions
             var result = new List<VariableInUseLog>();
             foreach (var input in InputParameters)
             {
-                if(input.InputSettings is SourceBaseSettings testsourceSettings)
+                if(input.InputSettings is SourceBaseSettings sourceSettings)
                 {
-                    if(testsourceSettings.TargetVariable == variableId)
+                    if(sourceSettings.TargetVariable == variableId)
                     {
                         result.Add(new VariableInUseLog()
                         {

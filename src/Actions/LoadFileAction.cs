@@ -3,7 +3,6 @@ using Silver.Models.EditModel;
 using Silver.Models.SilverModels;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Dynamic;
 using System.Linq;
 using System.Text.Json;
 using System.Xml.Serialization;

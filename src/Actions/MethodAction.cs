@@ -25,7 +25,7 @@ namespace Silver.Models.Actions
         public string GroupName { get; set; }
         public bool EnableCache { get; set; } = false;
         public CachingType CachingType { get; set; }
-        public TimeSpan CacheTime { get; set; } = new TimeSpan(0, 0, 0);
+        public TimeSpan CacheTime { get; set; } = TimeSpan.Zero;
         public ActionDebugConfiguration DebugConfiguration { get; set; } = new ActionDebugConfiguration();
         public List<ActionVariableMeta> RequiredIncomingVariablesMeta { get; set; } = new List<ActionVariableMeta>();
         public List<ActionVariableMeta> ReturnVariablesMeta { get; set; } = new List<ActionVariableMeta>();
@@ -81,7 +81,7 @@ namespace Silver.Models.Actions
 
             // A zero cache time with caching enabled only warns; the cache is ignored rather than
             // rejected.
-            if (EnableCache == true && this.CacheTime == new TimeSpan(0, 0, 0))
+            if (EnableCache == true && this.CacheTime == TimeSpan.Zero)
             {
                 validationResult.Errors.Add(new Warning("Cachetime is set to zero and action caching will be ignored.", this.ActionId));
             }
@@ -147,11 +147,7 @@ namespace Silver.Models.Actions
 
         public List<IAction> GetInteractiveActions()
         {
-            var actions = GetAllChildActions();
-
-            var interactiveActions = actions.Where(x => x is IUserInteractive).ToList();
-
-            return interactiveActions;
+            return GetAllChildActions().Where(x => x is IUserInteractive).ToList();
         }
     }
 }

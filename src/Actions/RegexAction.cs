@@ -18,20 +18,20 @@ namespace Silver.Models.Actions {
         /// Name yields just "RegexAction:".
         /// </summary>
         public override System.Collections.Generic.List<ActionVariableMeta> GetLocalVariables() {
-            var l = new System.Collections.Generic.List<ActionVariableMeta>();
-            l.Add(new ActionVariableMeta(this) {
+            var localVariables = new System.Collections.Generic.List<ActionVariableMeta>();
+            localVariables.Add(new ActionVariableMeta(this) {
                     Name = "Name",
                     SourceAction = ("RegexAction:" + Name),
                     Variable = "Name",
                     Type = ActionVariableTypes.Text,
                 });
-            l.Add(new ActionVariableMeta(this) {
+            localVariables.Add(new ActionVariableMeta(this) {
                     Name = "Description",
                     SourceAction = ("RegexAction:" + Name),
                     Variable = "Description",
                     Type = ActionVariableTypes.Text,
                 });
-            l.Add(new ActionVariableMeta(this) {
+            localVariables.Add(new ActionVariableMeta(this) {
                     Name = "LookupName",
                     SourceAction = ("RegexAction:" + Name),
                     Variable = "LookupName",
@@ -39,13 +39,13 @@ namespace Silver.Models.Actions {
                 });
             // This entry's Name differs from its Variable, so the label later steps see is
             // "RegexResult" while the value is read through "Result".
-            l.Add(new ActionVariableMeta(this) {
+            localVariables.Add(new ActionVariableMeta(this) {
                     Name = "RegexResult",
                     SourceAction = ("RegexAction:" + Name),
                     Variable = "Result",
                     Type = ActionVariableTypes.Text,
                 });
-            return l;
+            return localVariables;
         }
     }
 }

@@ -75,19 +75,19 @@ namespace Silver.Models.Actions
             CheckVariableInUs(Body, variableName, "Body", ref result, newVariableName);
 
             // Every recipient list reports its uses under the same "rec" property name.
-            foreach (SilverParameter x1 in Recipients?.Parameters ?? new System.Collections.ObjectModel.ObservableCollection<SilverParameter>())
+            foreach (SilverParameter recipient in Recipients?.Parameters ?? new System.Collections.ObjectModel.ObservableCollection<SilverParameter>())
             {
-                CheckVariableInUs(x1, variableName, "rec", ref result, newVariableName);
+                CheckVariableInUs(recipient, variableName, "rec", ref result, newVariableName);
             }
 
-            foreach (SilverParameter x1 in CCRecipients?.Parameters ?? new System.Collections.ObjectModel.ObservableCollection<SilverParameter>())
+            foreach (SilverParameter recipient in CCRecipients?.Parameters ?? new System.Collections.ObjectModel.ObservableCollection<SilverParameter>())
             {
-                CheckVariableInUs(x1, variableName, "rec", ref result, newVariableName);
+                CheckVariableInUs(recipient, variableName, "rec", ref result, newVariableName);
             }
 
-            foreach (SilverParameter x1 in BccRecipients?.Parameters ?? new System.Collections.ObjectModel.ObservableCollection<SilverParameter>())
+            foreach (SilverParameter recipient in BccRecipients?.Parameters ?? new System.Collections.ObjectModel.ObservableCollection<SilverParameter>())
             {
-                CheckVariableInUs(x1, variableName, "rec", ref result, newVariableName);
+                CheckVariableInUs(recipient, variableName, "rec", ref result, newVariableName);
             }
 
             foreach (var attachment in Attachments ?? new List<MailAttachmentMeta>())

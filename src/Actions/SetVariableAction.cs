@@ -29,18 +29,18 @@ namespace Silver.Models.Actions
                 // Items of any other item type fall through without declaring a variable.
                 switch (item)
                 {
-                    case SetTextVariableItem tttv:
+                    case SetTextVariableItem:
                         // The item's SetVariableID serves as both the variable id and its Source,
                         // so renaming the input keeps the same identity.
                         ret.Add(new ActionVariableMeta(this, item.Input.Name, "NewVariable", item.SetVariableID, ActionVariableTypes.Text) { Source = item.SetVariableID });
                         break;
-                    case SetNumberVaribaleItem nttv:
+                    case SetNumberVaribaleItem:
                         ret.Add(new ActionVariableMeta(this, item.Input.Name, "NewVariable", item.SetVariableID, ActionVariableTypes.Number) { Source = item.SetVariableID });
                         break;
-                    case SetDateTimeVariableItem dttv:
+                    case SetDateTimeVariableItem:
                         ret.Add(new ActionVariableMeta(this, item.Input.Name, "NewVariable", item.SetVariableID, ActionVariableTypes.DateTime) { Source = item.SetVariableID });
                         break;
-                    case SetBooleanVariableItem boolTTV:
+                    case SetBooleanVariableItem:
                         ret.Add(new ActionVariableMeta(this, item.Input.Name, "NewVariable", item.SetVariableID, ActionVariableTypes.Boolean) { Source = item.SetVariableID });
                         break;
                 }
