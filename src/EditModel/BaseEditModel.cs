@@ -216,9 +216,9 @@ public class BaseEditModel : IBaseEditModel
                 continue;
             }
 
-            if (value is IDoubleExitAction dbl && dbl is BaseEditModel dblBase)
+            if (value is IDoubleExitAction doubleExit && doubleExit is BaseEditModel doubleExitBase)
             {
-                yield return dblBase;
+                yield return doubleExitBase;
                 continue;
             }
 
@@ -245,15 +245,15 @@ public class BaseEditModel : IBaseEditModel
                         continue;
                     }
 
-                    if (item is IAction a && a is BaseEditModel ab)
+                    if (item is IAction itemAction && itemAction is BaseEditModel itemActionBase)
                     {
-                        yield return ab;
+                        yield return itemActionBase;
                         continue;
                     }
 
-                    if (item is IDoubleExitAction de && de is BaseEditModel deb)
+                    if (item is IDoubleExitAction itemDoubleExit && itemDoubleExit is BaseEditModel itemDoubleExitBase)
                     {
-                        yield return deb;
+                        yield return itemDoubleExitBase;
                     }
                 }
             }
@@ -265,11 +265,11 @@ public class BaseEditModel : IBaseEditModel
     private static bool IsIgnored(PropertyInfo p)
     {
         // skip properties explicitly ignored by serializers so reflection and serialization agree
-        var xi = Attribute.IsDefined(p, typeof(XmlIgnoreAttribute));
-        var ji = Attribute.IsDefined(p, typeof(JsonIgnoreAttribute));
-        var sji = Attribute.IsDefined(p, typeof(System.Text.Json.Serialization.JsonIgnoreAttribute));
+        var xmlIgnored = Attribute.IsDefined(p, typeof(XmlIgnoreAttribute));
+        var jsonIgnored = Attribute.IsDefined(p, typeof(JsonIgnoreAttribute));
+        var systemJsonIgnored = Attribute.IsDefined(p, typeof(System.Text.Json.Serialization.JsonIgnoreAttribute));
 
-        return xi || ji || sji;
+        return xmlIgnored || jsonIgnored || systemJsonIgnored;
     }
 
     private static bool IsActionProperty(PropertyInfo p)

@@ -14,7 +14,7 @@ public class BaseEntityEditModel : BaseComponentEditModel
 {
     private Domain domain;
 
-    private string domain1;
+    private string domainName;
 
     private Properties properties;
 
@@ -172,8 +172,8 @@ public class BaseEntityEditModel : BaseComponentEditModel
     [XmlAttribute(AttributeName = "domain")]
     public string _Domain
     {
-        get => domain1;
-        set => SetValue(ref domain1, value);
+        get => domainName;
+        set => SetValue(ref domainName, value);
     }
 
     [XmlAttribute(AttributeName = "businessObjectName")]

@@ -109,10 +109,9 @@ namespace Silver.Models.EditModel
             {
                 parameter.Add(new NavigationParameter { Name = item.Name, Value = $"BusinessEntity:{ item.BaseEntityName}.{item.Value}" });
             }
-            var temp = parameter;
             // Subscribing to the fresh items here is what makes edits to them mark the URL as
             // changed.
-            if (temp is not null && temp.Count > 0) { foreach (var item in temp) { item.OnPropertyChanged += (_, _) => PropertyChange(); } }
+            if (parameter is not null && parameter.Count > 0) { foreach (var item in parameter) { item.OnPropertyChanged += (_, _) => PropertyChange(); } }
             PropertyChange();
 
         }

@@ -38,7 +38,7 @@ public class SilverDependencyEditModel
         {
             if (Model != null)
             {
-                return Model is IAction ? ((IAction)Model).ActionId : Model.Id;    
+                return Model is IAction action ? action.ActionId : Model.Id;    
             }
 
             return null;
@@ -70,9 +70,9 @@ public class SilverDependencyEditModel
         }
         else
         {
-            foreach (SilverDependencyEditModel s in Dependencies)
+            foreach (SilverDependencyEditModel dependency in Dependencies)
             {
-                ret.AddRange(s.GetSelectedTree());
+                ret.AddRange(dependency.GetSelectedTree());
             }
         }
 
@@ -93,9 +93,9 @@ public class SilverDependencyEditModel
 
     public void ToggleChildren(bool val)
     {
-        foreach (SilverDependencyEditModel s in Dependencies)
+        foreach (SilverDependencyEditModel dependency in Dependencies)
         {
-            s.Toggle(val);
+            dependency.Toggle(val);
         }
     }
 }

@@ -415,8 +415,8 @@ namespace Silver.Models.EditModel.BusinessEntity
             // BaseEntityPropertyName while the two-part form below searches by Name.
             if (propertyName.Contains("."))
             {
-                var propartytab = propertyName.Split(".");
-                property = GetProperty(propartytab[0], propartytab[1]);
+                var propertyParts = propertyName.Split(".");
+                property = GetProperty(propertyParts[0], propertyParts[1]);
             }
             else
             {
@@ -440,8 +440,7 @@ namespace Silver.Models.EditModel.BusinessEntity
                 var baseEntity = BaseEntities.FirstOrDefault(x => x.Name == baseEntityName);
                 if (baseEntity != null)
                 {
-                    var property = baseEntity.Properties.Property.FirstOrDefault(x => x.BaseEntityPropertyName == propertyName);
-                    return property;
+                    return baseEntity.Properties.Property.FirstOrDefault(x => x.BaseEntityPropertyName == propertyName);
                 }
             }
             return GetBaseProperty(propertyName);
@@ -451,8 +450,7 @@ namespace Silver.Models.EditModel.BusinessEntity
         {
             // Null when either the entity or the property name is unknown. Throws if BaseEntity
             // was never set.
-            var path = this.BaseEntity.FirstOrDefault(x => x.Name == baseEntityName)?.Property.FirstOrDefault(x => x.Name == propertyName);
-            return path;
+            return this.BaseEntity.FirstOrDefault(x => x.Name == baseEntityName)?.Property.FirstOrDefault(x => x.Name == propertyName);
         }
     }
 }

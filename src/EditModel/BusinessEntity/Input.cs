@@ -228,9 +228,9 @@ namespace Silver.Models.EditModel.BusinessEntity
                 controlType = value;                
                 if(value != null &&  value.Contains(':'))
                 {
-                    var temp = value.Split(':');
-                    typeInput = temp[0];
-                    controlInput = temp[1];
+                    var parts = value.Split(':');
+                    typeInput = parts[0];
+                    controlInput = parts[1];
                 }
                 PropertyChange();
             }

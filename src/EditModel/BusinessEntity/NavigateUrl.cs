@@ -120,13 +120,12 @@ namespace Silver.Models.EditModel.BusinessEntity
                 this.parameter.Add(new Parameter() { Name = parameter.Name, Value = "BusinessEntity:" + parameter.BaseEntityName + "." + parameter.Value });
             }
 
-            List<Parameter> parameters = this.parameter;
-            if (parameters != null && parameters.Count > 0)
+            if (this.parameter != null && this.parameter.Count > 0)
             {
-                foreach (var item in parameters)
+                foreach (var item in this.parameter)
                 {
                     // Forwards child edits so changing one parameter marks this link as changed.
-                    item.OnPropertyChanged += new PropertyChangedEventHandler((object _, PropertyChangedEventArgs _) => PropertyChange());
+                    item.OnPropertyChanged += (_, _) => PropertyChange();
                 }
             }
             PropertyChange();

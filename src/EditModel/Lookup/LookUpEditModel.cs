@@ -192,7 +192,7 @@ namespace Silver.Models.EditModel.Lookup
         /// Default provider matches the Domain.Provider default, so both agree before any domain
         /// attribute is read.
         /// </summary>
-        private string domainString1 = "OleDB";
+        private string domainName = "OleDB";
         private Domain domain = new Domain();
         private string name;
         private int expandWidth = 500;
@@ -204,10 +204,10 @@ namespace Silver.Models.EditModel.Lookup
         [XmlAttribute(AttributeName = "domain")]
         public string domainString
         {
-            get => domainString1;
+            get => domainName;
             set
             {
-                SetValue(ref domainString1, value);
+                SetValue(ref domainName, value);
                 // Keeps Domain.Provider in step so only the chosen provider's element is
                 // serialized; domain is never null here because its setter replaces null.
                 domain.Provider = value;

@@ -11,7 +11,7 @@ namespace Silver.Models.EditModel.SilverBusinessEntity;
 public class BusinessEntityList : BaseEditModel
 {
         private Domain domain = new Domain();
-    private string domain1;
+    private string domainName;
     private string basementDomain;
     private string basementDomainIdentifier;
     private string name;
@@ -51,14 +51,14 @@ public class BusinessEntityList : BaseEditModel
     {
         get
         {
-            return domain1;
+            return domainName;
         }
         set
         {
             // These setters pass the name, old value and new value before the field is assigned,
             // so handlers receive both values.
-            PropertyChange("_Domain",domain1,value);
-            domain1 = value;
+            PropertyChange("_Domain",domainName,value);
+            domainName = value;
         }
     }
 
