@@ -70,8 +70,7 @@ namespace Silver.Models.EditModel.BusinessEntity
             // with no ordering moves it straight to Ascending.
             if (Order == null)
             {
-                var o = new Order { OrderMode = OrderModes.None };
-                Order = o;
+                Order = new Order { OrderMode = OrderModes.None };
             }
             // The order cycles None, then Ascending, then Descending, then back to no Order at
             // all; after three toggles from null the property ends with Order null again.
