@@ -14,8 +14,7 @@ public class SilverProgressReport
     {
         get
         {
-            var value = (int)(((decimal)Progress / (decimal)Total) * 100);
-            return value;
+            return (int)((decimal)Progress / Total * 100);
         }
     }
 

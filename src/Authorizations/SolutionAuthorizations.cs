@@ -2,16 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.Collections.ObjectModel;
-using System.Linq;
 using System.Xml.Serialization;
 using Silver.Models.EditModel;
 using Newtonsoft.Json;
-using System;
-using System.Collections.Generic;
-using System.Xml.Serialization;
 
 
 namespace Silver.Models.Authorizations;

@@ -146,10 +146,10 @@ namespace Silver.Models.Dashboard
                     {
                         // Every added item must derive from BaseEditModel, otherwise the cast
                         // throws while the collection raises its event.
-                        foreach (BaseEditModel p in y.NewItems)
+                        foreach (BaseEditModel panel in y.NewItems)
                         {
                             // Any edit inside a panel is reported as a change of the whole layout.
-                            p.OnPropertyChanged += (c, s) => { PropertyChange(); };
+                            panel.OnPropertyChanged += (_, _) => { PropertyChange(); };
                         }
                     }
                 };

@@ -10,7 +10,7 @@ namespace Silver.Models.Extensions
         /// </summary>
         public static List<ActionVariableMeta> GetActionVariables(this IAction action, Expression<Func<ActionVariableMeta, bool>>? predicate = null, bool includeLocal = false)
         {
-            List<ActionVariableMeta> list = null;
+            List<ActionVariableMeta> list;
 
             if (includeLocal)
             {
@@ -31,21 +31,17 @@ namespace Silver.Models.Extensions
 
         public static List<ActionVariableMeta> GetDataVariables(this IAction action)
         {
-            // Types are compared as nullable ints, so a variable whose Type is null never matches.
+            // A variable whose Type is null never matches.
             ActionVariableTypes[] dataTypes = new ActionVariableTypes[] { ActionVariableTypes.File, ActionVariableTypes.Data, ActionVariableTypes.OledbImage };
 
-            var res = action.GetActionVariables(x => dataTypes.Any(dt => (int?)dt == (int?)x.Type));
-
-            return res;
+            return action.GetActionVariables(x => dataTypes.Any(dt => dt == x.Type));
         }
 
         public static List<ActionVariableMeta> GetCollectionVariables(this IAction action)
         {
             ActionVariableTypes[] dataTypes = new ActionVariableTypes[] { ActionVariableTypes.BusinessEntityList, ActionVariableTypes.FileCollection, ActionVariableTypes.DataTable, ActionVariableTypes.JsonArray, ActionVariableTypes.XmlArray, ActionVariableTypes.TextArray, ActionVariableTypes.NumberArray };
 
-            var res = action.GetActionVariables(x => dataTypes.Any(dt => (int?)dt == (int?)x.Type));
-
-            return res;
+            return action.GetActionVariables(x => dataTypes.Any(dt => dt == x.Type));
         }
 
         public static List<ActionVariableMeta> GetAllActionVariableMetas(this IAction action)

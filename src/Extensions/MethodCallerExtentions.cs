@@ -16,8 +16,8 @@ namespace Silver.Models.Extensions
 
         public static MethodCallerAction TryGetMethodAction(this XmlNode node, string nodeName)
         {
-            var mn = node.SelectSingleNode(nodeName);
-            if (mn != null)
+            var targetNode = node.SelectSingleNode(nodeName);
+            if (targetNode != null)
             {
                 // The override makes the serializer accept an element named nodeName as the root,
                 // with no namespace, instead of the name MethodCallerAction would otherwise
@@ -28,8 +28,8 @@ namespace Silver.Models.Extensions
                     XmlRoot = new XmlRootAttribute(nodeName) { Namespace = "" },
                 };
                 xOver.Add(typeof(MethodCallerAction), root);
-                var method = Serializers.GetOrAdd((typeof(MethodCallerAction), nodeName), _ => new XmlSerializer(typeof(MethodCallerAction), xOver));
-                return (MethodCallerAction)method.Deserialize(new XmlNodeReader(mn));
+                var serializer = Serializers.GetOrAdd((typeof(MethodCallerAction), nodeName), _ => new XmlSerializer(typeof(MethodCallerAction), xOver));
+                return (MethodCallerAction)serializer.Deserialize(new XmlNodeReader(targetNode));
             }
             // Returns null when no node matches nodeName.
             return null;
@@ -39,8 +39,8 @@ namespace Silver.Models.Extensions
         {
             // With no nodeName, the given node itself is read, and the type's own root name
             // applies.
-            var mn = nodeName != null ? node.SelectSingleNode(nodeName) : node;
-            if (mn != null)
+            var targetNode = nodeName != null ? node.SelectSingleNode(nodeName) : node;
+            if (targetNode != null)
             {
                 var xOver = new XmlAttributeOverrides();
                 if (nodeName != null)
@@ -51,8 +51,8 @@ namespace Silver.Models.Extensions
                     };
                     xOver.Add(typeof(T), root);
                 }
-                var method = Serializers.GetOrAdd((typeof(T), nodeName), _ => new XmlSerializer(typeof(T), xOver));
-                return (T)method.Deserialize(new XmlNodeReader(mn));
+                var serializer = Serializers.GetOrAdd((typeof(T), nodeName), _ => new XmlSerializer(typeof(T), xOver));
+                return (T)serializer.Deserialize(new XmlNodeReader(targetNode));
             }
             // A missing node gives default(T): null for reference types, zero or empty for value
             // types.

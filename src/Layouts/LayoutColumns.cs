@@ -12,12 +12,11 @@ namespace Silver.Models.Layouts
         /// </summary>
         public int GetTemplateUsageCountCol(string templateName)
         {
-            int count = Columns.Count(col =>
+            return Columns.Count(col =>
                 col.Template == templateName ||
                 col.ParentTemplate == templateName ||
                 col.RootTemplate== templateName
             );
-            return count;
         }
     }
 }

@@ -36,9 +36,9 @@ public class SilverParameters: BaseEditModel
             {
                 if(y.NewItems!=null&&y.NewItems.Count>0)
                 {
-                    foreach(var i in y.NewItems)
+                    foreach(BaseEditModel item in y.NewItems)
                     {
-                        ((BaseEditModel)i).OnPropertyChanged += (@as, ff) => PropertyChange();
+                        item.OnPropertyChanged += (_, _) => PropertyChange();
                     }
                 }
                 // Any add, remove, move or reset is reported as a change of the whole list.

@@ -13,11 +13,8 @@ namespace Silver.Models.SilverMenus
         private string domain;
         private string identifier;
 
-        /// <summary>
-        /// Written to XML as the attribute "function", whatever the property is named in code.
-        /// </summary>
         [XmlAttribute(AttributeName = "function")]
-        public string Function8
+        public string Function
         {
             get { return function; }
             set { function = value; }

@@ -9,7 +9,7 @@ namespace Silver.Models.Template;
 public class CardButton : BaseCardWithStyle
 {
     private string text;
-    private string previewIcon;
+    private string beforeIcon;
     private string afterIcon;
     private string action = nameof(BeViewButtonMode.Edit);
     private bool defaultStyle = true;
@@ -25,9 +25,9 @@ public class CardButton : BaseCardWithStyle
     }
     public string BeforeIcon
     {
-        get => previewIcon; set
+        get => beforeIcon; set
         {
-            previewIcon = value;
+            beforeIcon = value;
             PropertyChange();
         }
     }
@@ -71,8 +71,7 @@ public class CardButton : BaseCardWithStyle
     /// </summary>
     public BeViewButtonMode GetButtonMode()
     {
-        var t = (BeViewButtonMode)Enum.Parse(typeof(BeViewButtonMode), Action);
-        return t;
+        return (BeViewButtonMode)Enum.Parse(typeof(BeViewButtonMode), Action);
 
     }
 

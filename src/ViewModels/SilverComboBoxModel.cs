@@ -108,7 +108,6 @@ public class SilverComboBoxModel
     public static IEnumerable<SilverComboBoxModel> GetListOfTypes()
     {
         // Each data type option becomes an item with the key as text and the value as value.
-        var items = SilverOptions.DataTypeOptions.Select(x => new SilverComboBoxModel(x.Key, x.Value));
-        return items;
+        return SilverOptions.DataTypeOptions.Select(x => new SilverComboBoxModel(x.Key, x.Value));
     }
 }

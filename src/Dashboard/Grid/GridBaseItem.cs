@@ -2,7 +2,6 @@ using Silver.Models.EditModel;
 using Silver.Models.Template;
 using System;
 using System.ComponentModel;
-using System.Security.AccessControl;
 
 namespace Silver.Models.Dashboard.Grid
 {

@@ -42,13 +42,13 @@ namespace Silver.Models.Dashboard.Grid
             if(Columns.Count > 0)
             {
                 var firstSize = this.Columns.FirstOrDefault().GetSizing();
-                var rslt =string.Join(" ", this.Columns.Select(c => c.GetSizing()));
+                var result =string.Join(" ", this.Columns.Select(c => c.GetSizing()));
                 // Removing every copy of the first size leaves an empty string only when all the
                 // sizes matched.
-                var remderArr = rslt.Replace(firstSize, "").Trim();
-                if (remderArr.Length == 0)
+                var sizingRemoved = result.Replace(firstSize, "").Trim();
+                if (sizingRemoved.Length == 0)
                     return $"repeat({this.Columns.Count},{firstSize})";
-                return rslt;
+                return result;
             }
             return "";
         }
@@ -61,11 +61,11 @@ namespace Silver.Models.Dashboard.Grid
             if (Rows.Count > 0)
             {
                 var firstSize = this.Rows.FirstOrDefault().GetSizing();
-                var rslt = string.Join(" ", this.Rows.Select(c => c.GetSizing()));
-                var remderArr = rslt.Replace(firstSize, "").Trim();
-                if (remderArr.Length == 0)
+                var result = string.Join(" ", this.Rows.Select(c => c.GetSizing()));
+                var sizingRemoved = result.Replace(firstSize, "").Trim();
+                if (sizingRemoved.Length == 0)
                     return $"repeat({this.Rows.Count},{firstSize})";
-                return rslt;
+                return result;
             }
             return "";
         }

@@ -139,8 +139,8 @@ public class DashboardMainLayout : BaseEditModel
             value.CollectionChanged += (x, y) =>
             {
                 if (y.NewItems?.Count > 0)
-                    foreach (var newGpPanel in y.NewItems.OfType<BaseEditModel>())
-                        newGpPanel.OnPropertyChanged +=
+                    foreach (var panel in y.NewItems.OfType<BaseEditModel>())
+                        panel.OnPropertyChanged +=
                             (_, _) => { PropertyChange(); };
             };
             panels = value;
