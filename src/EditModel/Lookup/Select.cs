@@ -33,9 +33,9 @@ namespace Silver.Models.EditModel.Lookup
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)
                     {
-                        foreach (var obj in y.NewItems)
+                        foreach (BaseEditModel item in y.NewItems)
                         {
-                            ((BaseEditModel)obj).OnPropertyChanged += (c, @do) =>
+                            item.OnPropertyChanged += (_, _) =>
                             {
                                 this.PropertyChange();
                             };
