@@ -362,8 +362,14 @@ public class ActionFlowTests
         Assert.Equal(("Check", "m1", true, true), (caller.MethodName, caller.MethodId, caller.IsActive, caller.WaitForCompletion));
         Assert.Null(doc.DocumentElement.TryGetMethodAction("Missing"));
         Assert.Equal("m1", doc.DocumentElement.TryParse<MethodCallerAction>("Visible").MethodId);
+        // A serializer assembly that another test is still generating cannot list all its types yet.
+        static Type[] LoadedTypes(System.Reflection.Assembly a)
+        {
+            try { return a.GetTypes(); }
+            catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+        }
         static int GeneratedSerializers() => AppDomain.CurrentDomain.GetAssemblies()
-            .Count(a => a.IsDynamic && a.GetTypes().Any(t => t.Name == "MethodCallerActionSerializer"));
+            .Count(a => a.IsDynamic && LoadedTypes(a).Any(t => t.Name == "MethodCallerActionSerializer"));
         var generated = GeneratedSerializers();
         doc.DocumentElement.TryGetMethodAction("Visible");
         doc.DocumentElement.TryParse<MethodCallerAction>("Visible");
