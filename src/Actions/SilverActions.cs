@@ -24,13 +24,7 @@ namespace Silver.Models.Actions
                     {
                         // Every added item is cast to BaseEditModel, so an IAction that does not
                         // derive from it throws InvalidCastException here.
-                        foreach (BaseEditModel item in y.NewItems)
-                        {
-                            item.OnPropertyChanged += (s, e) =>
-                            {
-                                PropertyChange();
-                            };
-                        }
+                        ForwardItemChanges(y.NewItems);
                     }
                 };
                 actions = value;

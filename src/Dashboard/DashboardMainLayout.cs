@@ -146,11 +146,8 @@ namespace Silver.Models.Dashboard
                     {
                         // Every added item must derive from BaseEditModel, otherwise the cast
                         // throws while the collection raises its event.
-                        foreach (BaseEditModel panel in y.NewItems)
-                        {
-                            // Any edit inside a panel is reported as a change of the whole layout.
-                            panel.OnPropertyChanged += (_, _) => { PropertyChange(); };
-                        }
+                        // Any edit inside a panel is reported as a change of the whole layout.
+                        ForwardItemChanges(y.NewItems);
                     }
                 };
                 // A null value throws at the subscription above before the field is replaced.

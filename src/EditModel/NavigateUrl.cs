@@ -76,14 +76,7 @@ namespace Silver.Models.EditModel
                     if (y.NewItems != null && y.NewItems.Count > 0)
                     {
 
-                        foreach (BaseEditModel item in y.NewItems)
-                        {
-                            item.OnPropertyChanged += (object x, System.ComponentModel.PropertyChangedEventArgs y) =>
-                            {
-                                PropertyChange();
-                            };
-                        }
-
+                        ForwardItemChanges(y.NewItems);
                     }
 
                 };
@@ -111,7 +104,7 @@ namespace Silver.Models.EditModel
             }
             // Subscribing to the fresh items here is what makes edits to them mark the URL as
             // changed.
-            if (parameter is not null && parameter.Count > 0) { foreach (var item in parameter) { item.OnPropertyChanged += (_, _) => PropertyChange(); } }
+            ForwardItemChanges(parameter);
             PropertyChange();
 
         }

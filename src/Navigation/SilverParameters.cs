@@ -36,10 +36,7 @@ public class SilverParameters: BaseEditModel
             {
                 if(y.NewItems!=null&&y.NewItems.Count>0)
                 {
-                    foreach(BaseEditModel item in y.NewItems)
-                    {
-                        item.OnPropertyChanged += (_, _) => PropertyChange();
-                    }
+                    ForwardItemChanges(y.NewItems);
                 }
                 // Any add, remove, move or reset is reported as a change of the whole list.
                 PropertyChange();

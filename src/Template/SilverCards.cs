@@ -30,13 +30,7 @@ namespace Silver.Models.Template
                 {
                     if (y.NewItems?.Count > 0)
                     {
-                        foreach (BaseEditModel item in y.NewItems)
-                        {
-                            item.OnPropertyChanged += (s, e) =>
-                            {
-                                PropertyChange();
-                            };
-                        }
+                        ForwardItemChanges(y.NewItems);
                     }
                 };
                 businessEntityCards = value;

@@ -120,14 +120,8 @@ namespace Silver.Models.EditModel.BusinessEntity
                 this.parameter.Add(new Parameter() { Name = parameter.Name, Value = "BusinessEntity:" + parameter.BaseEntityName + "." + parameter.Value });
             }
 
-            if (this.parameter != null && this.parameter.Count > 0)
-            {
-                foreach (var item in this.parameter)
-                {
-                    // Forwards child edits so changing one parameter marks this link as changed.
-                    item.OnPropertyChanged += (_, _) => PropertyChange();
-                }
-            }
+            // Forwards child edits so changing one parameter marks this link as changed.
+            ForwardItemChanges(this.parameter);
             PropertyChange();
         }
         /// <summary>

@@ -27,13 +27,7 @@ namespace Silver.Models.EditModel.CopyAction
 					if (y.NewItems?.Count > 0)
 					{
 						// Each added item bubbles its own edits up as a change on this list.
-						foreach (BaseEditModel model in y.NewItems)
-						{
-							model.OnPropertyChanged += (s,e) =>
-							{
-								PropertyChange();
-							};
-						}
+						ForwardItemChanges(y.NewItems);
 					}
 				};
 				constraint = value;

@@ -33,13 +33,7 @@ namespace Silver.Models.EditModel.Lookup
                 {
                     if (y.NewItems != null && y.NewItems.Count > 0)
                     {
-                        foreach (BaseEditModel item in y.NewItems)
-                        {
-                            item.OnPropertyChanged += (_, _) =>
-                            {
-                                this.PropertyChange();
-                            };
-                        }
+                        ForwardItemChanges(y.NewItems);
                     }
 
                 };

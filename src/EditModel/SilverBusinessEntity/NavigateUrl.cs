@@ -26,14 +26,7 @@ namespace Silver.Models.EditModel.SilverBusinessEntity
                     if (y.NewItems != null && y.NewItems.Count > 0)
                     {
 
-                        foreach (BaseEditModel item in y.NewItems)
-                        {
-                            item.OnPropertyChanged += (object x, System.ComponentModel.PropertyChangedEventArgs y) =>
-                            {
-                                PropertyChange();
-                            };
-                        }
-
+                        ForwardItemChanges(y.NewItems);
                     }
 
                 };

@@ -139,9 +139,7 @@ public class DashboardMainLayout : BaseEditModel
             value.CollectionChanged += (x, y) =>
             {
                 if (y.NewItems?.Count > 0)
-                    foreach (var panel in y.NewItems.OfType<BaseEditModel>())
-                        panel.OnPropertyChanged +=
-                            (_, _) => { PropertyChange(); };
+                    ForwardItemChanges(y.NewItems.OfType<BaseEditModel>());
             };
             panels = value;
         }
