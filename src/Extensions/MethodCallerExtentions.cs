@@ -19,17 +19,7 @@ namespace Silver.Models.Extensions
             var targetNode = node.SelectSingleNode(nodeName);
             if (targetNode != null)
             {
-                // The override makes the serializer accept an element named nodeName as the root,
-                // with no namespace, instead of the name MethodCallerAction would otherwise
-                // expect.
-                var xOver = new XmlAttributeOverrides();
-                var root = new XmlAttributes
-                {
-                    XmlRoot = new XmlRootAttribute(nodeName) { Namespace = "" },
-                };
-                xOver.Add(typeof(MethodCallerAction), root);
-                var serializer = Serializers.GetOrAdd((typeof(MethodCallerAction), nodeName), _ => new XmlSerializer(typeof(MethodCallerAction), xOver));
-                return (MethodCallerAction)serializer.Deserialize(new XmlNodeReader(targetNode));
+                return (MethodCallerAction)SerializerFor(typeof(MethodCallerAction), nodeName).Deserialize(new XmlNodeReader(targetNode));
             }
             // Returns null when no node matches nodeName.
             return null;
@@ -42,21 +32,29 @@ namespace Silver.Models.Extensions
             var targetNode = nodeName != null ? node.SelectSingleNode(nodeName) : node;
             if (targetNode != null)
             {
-                var xOver = new XmlAttributeOverrides();
-                if (nodeName != null)
-                {
-                    var root = new XmlAttributes
-                    {
-                        XmlRoot = new XmlRootAttribute(nodeName) { Namespace = "" },
-                    };
-                    xOver.Add(typeof(T), root);
-                }
-                var serializer = Serializers.GetOrAdd((typeof(T), nodeName), _ => new XmlSerializer(typeof(T), xOver));
-                return (T)serializer.Deserialize(new XmlNodeReader(targetNode));
+                return (T)SerializerFor(typeof(T), nodeName).Deserialize(new XmlNodeReader(targetNode));
             }
             // A missing node gives default(T): null for reference types, zero or empty for value
             // types.
             return default(T);
+        }
+
+        /// <summary>
+        /// The serializer for type, built once per type and root name. With a root name, the
+        /// override makes it accept an element of that name as the root, with no namespace,
+        /// instead of the name the type would otherwise expect.
+        /// </summary>
+        private static XmlSerializer SerializerFor(Type type, string rootName)
+        {
+            return Serializers.GetOrAdd((type, rootName), _ =>
+            {
+                var overrides = new XmlAttributeOverrides();
+                if (rootName != null)
+                {
+                    overrides.Add(type, new XmlAttributes { XmlRoot = new XmlRootAttribute(rootName) { Namespace = "" } });
+                }
+                return new XmlSerializer(type, overrides);
+            });
         }
 
     }
